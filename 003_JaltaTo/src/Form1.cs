@@ -284,7 +284,6 @@ using JaltaTo.Properties;
 		private void lectureRegistre()
 		{
 			RegistryKey	myKeyRD		= Registry.CurrentUser.CreateSubKey( regDateversion );
-			RegistryKey	myKeyRN		= Registry.CurrentUser.CreateSubKey( regNumvers );
 			regSerial				= Registry.CurrentUser.CreateSubKey( cheminCle );
 
 			string strDateVersionCoura	=  "01/01/09";	// date de version en cours
@@ -320,6 +319,8 @@ using JaltaTo.Properties;
 				myKeyRD.Close();
 			}
 				
+			// opened once the date key is closed: Mono shares one handle per key path, and closing one closes both
+			RegistryKey	myKeyRN		= Registry.CurrentUser.CreateSubKey( regNumvers );
 			if( myKeyRN == null )
 			{
 				myKeyRN				= Registry.CurrentUser.CreateSubKey("regNumvers");
