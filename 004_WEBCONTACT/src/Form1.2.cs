@@ -116,7 +116,7 @@ namespace WEBCONTACT
                     {
                         CallWaitSystemTempo(CAPTURE_WAIT_TIME);
                         this.g_StrUrlJAVA = StrNextPage_pj;
-                        PostMessage(this.WM_CAPTUREAUTO);
+                        PostMessage(WM_CAPTUREAUTO);
                         g_bAutoCaptureReady = false;
                     }
                     else
@@ -182,7 +182,7 @@ namespace WEBCONTACT
                     {
                         CallWaitSystemTempo(CAPTURE_WAIT_TIME);
                         this.g_StrUrlJAVA = StrNextPage_pb;
-                        PostMessage(this.WM_CAPTUREAUTO);       
+                        PostMessage(WM_CAPTUREAUTO);       
                         g_bAutoCaptureReady = false;
                     }
                     else

@@ -13,7 +13,7 @@ using ADOX;
 
 // les références interne
 using DllPagesBlanches;
-using DllPagesJaunes;
+using DllPagesJaunesFr;
 
 
 
