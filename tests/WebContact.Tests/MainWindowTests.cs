@@ -11,13 +11,10 @@ namespace WebContact.Tests
         [Fact]
         public void MainWindowCreatesTheDefaultContactFileWithItsFolders()
         {
-            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Ewaycom", "WebContact");
-            string mdb = Path.Combine(dir, "webcontact.mdb");
+            string mdb = Ui.DefaultMdb;
             Ui.Run(() =>
             {
-                WEBCONTACT.Form1 main = new WEBCONTACT.Form1();
-                main.Show();
-                Ui.Pump(500);
+                WEBCONTACT.Form1 main = Ui.StartMain();
                 Assert.True(File.Exists(mdb));
                 TreeView tree = Ui.Get<TreeView>(main, "treeView1");
                 string[] folders = tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(s => s).ToArray();

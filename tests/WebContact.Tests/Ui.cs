@@ -95,6 +95,44 @@ namespace WebContact.Tests
             return true;
         }
 
+        /// <summary>The contact file the main window opens by default (created at start, deleted at close: the trial).</summary>
+        public static string DefaultMdb
+        {
+            get { return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Ewaycom", "WebContact", "webcontact.mdb"); }
+        }
+
+        /// <summary>The main window as Program runs it, shown and loaded.</summary>
+        public static WEBCONTACT.Form1 StartMain()
+        {
+            WEBCONTACT.Form1 main = new WEBCONTACT.Form1();
+            main.Show();
+            Pump(300);
+            return main;
+        }
+
+        /// <summary>Closes the main window, answering its evaluation message.</summary>
+        public static void CloseMain(WEBCONTACT.Form1 main)
+        {
+            using (AnswerMessages(DialogResult.OK)) { main.Close(); Pump(200); }
+        }
+
+        /// <summary>Adds a contact to a folder of a contact file: the 11 fields of the list, in its column order
+        /// (Nom, Adresse, codepostal, Ville, Telephone1, Telephone2, Mobile, Telecopie, Email, Siteweb, Annonce).</summary>
+        public static void Insert(string mdb, string folder, params string[] fields)
+        {
+            string[] cols = { "Nom", "Adresse", "codepostal", "Ville", "Telephone1", "Telephone2", "Mobile", "Telecopie", "Email", "Siteweb", "Annonce" };
+            using (Mono.Data.Sqlite.SqliteConnection c = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + mdb))
+            {
+                c.Open();
+                using (Mono.Data.Sqlite.SqliteCommand cmd = new Mono.Data.Sqlite.SqliteCommand(
+                    "insert into [" + folder + "] (" + string.Join(",", cols) + ") values (" + string.Join(",", cols.Select(x => "?")) + ")", c))
+                {
+                    for (int i = 0; i < cols.Length; i++) cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter { Value = i < fields.Length ? fields[i] : "" });
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
         /// <summary>The rows of a query on a contact file (an SQLite file here, read directly), as strings.</summary>
         public static List<string[]> Rows(string mdb, string sql)
         {
