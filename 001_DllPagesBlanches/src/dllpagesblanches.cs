@@ -611,6 +611,7 @@ namespace DllPagesBlanches
                         // One record per line, with fields separated by "#$". There are always 15
                         // fields, the last two being the website and the note.
                         objStreamAdr.Write(varChp[0] + "#$" + varChp[1] + "#$" + varChp[2] + "#$" + varChp[3] + "#$" + varChp[4] + "#$" + varChp[5] + "#$" + varChp[6] + "#$" + varChp[7] + "#$" + varChp[8] + "#$" + varChp[9] + "#$#$#$#$" + varChp[13] + "#$" + varChp[14] + "\r\n");
+                        varChp[0] = "";
                         varChp[1] = "";
                         varChp[2] = "";
                         varChp[3] = "";

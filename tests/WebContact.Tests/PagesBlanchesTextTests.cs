@@ -67,5 +67,15 @@ namespace WebContact.Tests
 ")));
             Assert.Equal(Row("DUPONT (SARL DJ)", "", "", "", "France", "01 11 11 11 11", "01 22 22 22 22"), File.ReadAllText(Out));
         }
+
+        [Fact]
+        public void AListingClosedByItsEndMarkerIsWrittenOnce()
+        {
+            Assert.True(Parse(Results(@"<DIV class=visitCardContent>
+<H2 class=titleMain><A href=""#"">DUPONT Jean</A></H2>
+<UL class=bpInscLcarte>
+")));
+            Assert.Equal(Row("DUPONT Jean", "", "", "", "France"), File.ReadAllText(Out));
+        }
     }
 }
