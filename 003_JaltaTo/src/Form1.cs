@@ -384,7 +384,8 @@ using JaltaTo.Properties;
 		{
 			try
 			{
-				string racine = Path.GetFullPath(dossier).TrimEnd('\\', '/') + "\\";
+				// ends with the separator GetFullPath gives: under Mono with MONO_IOMAP it is '/', and a fixed '\' never matched
+				string racine = Path.GetFullPath(dossier).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
 				string complet = Path.GetFullPath(chemin);
 				return complet.StartsWith(racine, StringComparison.OrdinalIgnoreCase);
 			}
@@ -422,7 +423,8 @@ using JaltaTo.Properties;
 			try
 			{
 				System.Diagnostics.Process myProcess = new System.Diagnostics.Process();
-				myProcess.StartInfo.FileName = nomProcess;
+				// full path: under Mono a program started by a path with '\' gets the wrong base folder and misses its DLLs
+				myProcess.StartInfo.FileName = Path.GetFullPath(nomProcess);
 				myProcess.Start();
 				myProcess.Close();
 			}
@@ -686,6 +688,7 @@ using JaltaTo.Properties;
 			if (DownloadFile( UrlToload + xmlupdateName.Trim(),  (uploadpath + "\\" +   xmlupdateName))==false )
 			{
 				System.Windows.Forms.Application.Exit();
+				return;		// Exit only closes the forms: the update file left by an earlier run was read next
 			}
 
 			lectureRegistre();

@@ -1576,7 +1576,7 @@ namespace WEBCONTACT
                     sw.Write(HabillerTexte(tab.Rows[i].ItemArray[9].ToString().Trim(), cmbident_texte.Text) + ";");
                     sw.Write(HabillerTexte(tab.Rows[i].ItemArray[10].ToString().Trim(), cmbident_texte.Text));
                     
-                    sw.Write("\r\n");
+                    sw.Write("\n\r");
                     if (ProgressBar1.Value < ProgressBar1.Maximum)
                         ProgressBar1.PerformStep();
                 }
@@ -2449,8 +2449,9 @@ namespace WEBCONTACT
                 cmd.Parameters.Clear();
 
                 // Source column indexes, bound in this order to the twelve ? markers of the INSERT
-                // below, from COMPANY to NOTES.
-                int[] colonnes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 13, 14 };
+                // below, from COMPANY to NOTES, in the eleven columns btn_export_Click reads; they
+                // hold no Pays, so COUNTRY (-1) gets an empty value.
+                int[] colonnes = new int[] { 0, 1, 2, 3, -1, 4, 5, 6, 7, 8, 9, 10 };
 
                 for (int i = 0; i < pas; i++)
                 {
@@ -2460,7 +2461,7 @@ namespace WEBCONTACT
                         + nbfich + ",?,?,?,?,?,?,?,?,?,?,?,?)";
                     cmd.Parameters.Clear();
                     foreach (int colonne in colonnes)
-                        cmd.Parameters.AddWithValue("?", table.Rows[i].ItemArray[colonne].ToString());
+                        cmd.Parameters.AddWithValue("?", colonne < 0 ? "" : table.Rows[i].ItemArray[colonne].ToString());
 
                     cmd.ExecuteNonQuery();
                     cmd.Parameters.Clear();

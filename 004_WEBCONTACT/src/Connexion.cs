@@ -1,3 +1,5 @@
+using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace WEBCONTACT
@@ -21,6 +23,9 @@ namespace WEBCONTACT
         public void MiseAjour(string texte)
         {
             lblInfo.Text = texte;
+            // The window grows to the whole text: the progress ("n sur m") comes after the lines of ConnexionInfo02.
+            Size size = TextRenderer.MeasureText(texte, lblInfo.Font);
+            ClientSize = new Size(Math.Max(320, size.Width + 20), Math.Max(50, size.Height + 16));
             lblInfo.Update();
         }
     }

@@ -54,8 +54,8 @@ namespace WEBCONTACT
                 AfficheConnexionView(false);
                 if (LimitCapture == true)
                 {
-                    MessageBox.Show(Properties.Resources.titre_limiteEvalvalue,
-                                Properties.Resources.msg_LimiteEvalValue,
+                    MessageBox.Show(Properties.Resources.msg_LimiteEvalValue,
+                                Properties.Resources.titre_limiteEvalvalue,
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     LimitCapture = false;
                 }

@@ -662,7 +662,12 @@ namespace WEBCONTACT
                 // swallowed.
                 if (!navig_pelrolix.Url.Equals("about:blank"))
                 {
-                    navig_pelrolix.Navigate(g_StrUrlJAVA);
+                    // g_StrUrlJAVA holds a page only during an automatic capture; otherwise the page is
+                    // reloaded as the menu's Actualiser does (Navigate("") would show a blank page).
+                    if (string.IsNullOrEmpty(g_StrUrlJAVA))
+                        navig_pelrolix.Refresh();
+                    else
+                        navig_pelrolix.Navigate(g_StrUrlJAVA);
                 }
             }
             catch (System.Exception) { }

@@ -192,7 +192,7 @@ namespace WEBCONTACT
             table.Text = "Renommer dossier";
             if (!string.IsNullOrEmpty(_table_a_sup))
             {
-                if (!_table_a_sup.Equals("RésulatRecherche") && !_table_a_sup.Equals("RésulatCapture"))
+                if (!_table_a_sup.Equals("RésultatRecherche") && !_table_a_sup.Equals("RésultatCapture"))
                 {
                     if (table.ShowDialog() == DialogResult.OK)
                     {
@@ -414,6 +414,13 @@ namespace WEBCONTACT
         {
             Font font = new Font("Times new Roman", 12);
             Font font1 = new Font("Times new Roman", 20);
+            // Mono (libgdiplus) places text on a printer page in points but shapes in the page unit
+            // (1/100 inch): drawing in points scaled to 1/100 inch puts both in place (text at 72 %).
+            if (Type.GetType("Mono.Runtime") != null && !printDocument1.PrintController.IsPreview)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.Transform = new Matrix(0.72f, 0, 0, 0.72f, 0, 0);
+            }
             // Only the first page, when j is 0, gets the title. Later pages restart at the top
             // with ligne set to 0.
             if (j == 0)
@@ -586,6 +593,10 @@ namespace WEBCONTACT
             // printDocument1 is disposed after every job.
             this.printDocument1.Dispose();            
             l = 1;
+            // Mono's preview and print dialogs leave their print controller on the document, so the
+            // next preview would print or the next print preview: each job starts from the standard one.
+            if (Type.GetType("Mono.Runtime") != null)
+                BeginInvoke(new MethodInvoker(delegate { this.printDocument1.PrintController = new StandardPrintController(); }));
         }
 
         private void racourci_barreDoutils_Click(object sender, EventArgs e)
@@ -609,6 +620,19 @@ namespace WEBCONTACT
         {
             frmConnex.Close();
             navig_pelrolix.Stop();
+            // The recent files (index 1 of fichier_mdb1..4, put in order by ListeFichier) are saved
+            // where Form1_Load reads them back for the Fichier menu.
+            try
+            {
+                ListeFichier();
+                Microsoft.Win32.RegistryKey oKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(cheminfichemdb);
+                oKey.SetValue("chemin_mdb1", fichier_mdb1[1]);
+                oKey.SetValue("chemin_mdb2", fichier_mdb2[1]);
+                oKey.SetValue("chemin_mdb3", fichier_mdb3[1]);
+                oKey.SetValue("chemin_mdb4", fichier_mdb4[1]);
+                oKey.Close();
+            }
+            catch (Exception) { }
             // The temporary database is removed when the window closes. Application.Exit then ends
             // the message loop even if other forms are still open.
             supprimerMdb(_fichier_mdb, true);
@@ -617,7 +641,9 @@ namespace WEBCONTACT
 
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.Application.Exit();
+            // Mono's Application.Exit raises FormClosing but not FormClosed, where the contact file is
+            // deleted: closing the window raises both, and FormClosed then calls Application.Exit.
+            this.Close();
         }
 
         private void listView1_DoubleClick(object sender, EventArgs e)

@@ -530,7 +530,7 @@ namespace WEBCONTACT
                     // n is null when the drop lands outside any node. The exception that follows
                     // is caught below and the drop is abandoned.
                     string dossierDestination = n.Text;
-                    if (dossierDestination.Equals(dossierSource))
+                    if (dossierDestination.Equals(gdossierSource))
                     {
                         System.Windows.Forms.MessageBox.Show(WEBCONTACT.Properties.Resources.msg_draggimpossible, 
                             WEBCONTACT.Properties.Resources.titre_dragg_impossible, MessageBoxButtons.OK, MessageBoxIcon.Information);

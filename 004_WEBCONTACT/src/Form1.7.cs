@@ -454,6 +454,9 @@ namespace WEBCONTACT
 					_fichier_mdb = reperTravail + "\\webcontactFr.mdb";  //nom webcontactFr
 				}
 			}
+			// Mono: the file dialogs give paths with '/', so the default file takes the same
+			// separator, or choosing it in Ouvrir would not be seen as the file already open.
+			_fichier_mdb = _fichier_mdb.Replace('\\', Path.DirectorySeparatorChar);
 		} // fin GetRightDefaultFile
 
 		private void envoiEmailing_Click(object sender, System.EventArgs e)
@@ -488,11 +491,12 @@ namespace WEBCONTACT
 				try
 				{
 					// SHOW and UNSHOW are the only difference between the two calls; the other
-					// arguments are passed unchanged.
+					// arguments are passed unchanged. fi.FullName: under Mono a program started by a
+					// path with '\' gets the wrong base folder and misses its DLLs.
 					if (bShow)
-						Process.Start(Application.StartupPath + @"\JaltaTo.exe", "Webcontact xmlupdatefile.xml EVAL SHOW");
+						Process.Start(fi.FullName, "Webcontact xmlupdatefile.xml EVAL SHOW");
 					else
-						Process.Start(Application.StartupPath + @"\JaltaTo.exe", "Webcontact xmlupdatefile.xml EVAL UNSHOW");
+						Process.Start(fi.FullName, "Webcontact xmlupdatefile.xml EVAL UNSHOW");
 				}
 				catch
 				{

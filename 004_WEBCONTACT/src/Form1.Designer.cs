@@ -4,6 +4,8 @@ namespace WEBCONTACT
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
+        private System.Windows.Forms.ToolStripMenuItem envoiEmailing;
+
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
@@ -66,6 +68,7 @@ namespace WEBCONTACT
             toolStripMenuItem7 = new System.Windows.Forms.ToolStripSeparator();
             envoyerMailingfaxToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             journalMaillingFaxToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            envoiEmailing = new System.Windows.Forms.ToolStripMenuItem();
             toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             quitterToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
@@ -500,7 +503,7 @@ namespace WEBCONTACT
             // menu_fichier
             // 
             resources.ApplyResources(menu_fichier, "menu_fichier");
-            menu_fichier.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { nouveauToolStripMenuItem, ssmenu_ouvrirmdb, toolStripMenuItem6, menu_exporter, toolStripSeparator11, aperçu_menu, menu_imprimer, toolStripMenuItem7, envoyerMailingfaxToolStripMenuItem, journalMaillingFaxToolStripMenuItem, toolStripSeparator1, quitterToolStripMenuItem2, toolStripSeparator2 });
+            menu_fichier.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { nouveauToolStripMenuItem, ssmenu_ouvrirmdb, toolStripMenuItem6, menu_exporter, toolStripSeparator11, aperçu_menu, menu_imprimer, toolStripMenuItem7, envoyerMailingfaxToolStripMenuItem, journalMaillingFaxToolStripMenuItem, envoiEmailing, toolStripSeparator1, quitterToolStripMenuItem2, toolStripSeparator2 });
             menu_fichier.Name = "menu_fichier";
             // 
             // nouveauToolStripMenuItem
@@ -560,6 +563,12 @@ namespace WEBCONTACT
             resources.ApplyResources(journalMaillingFaxToolStripMenuItem, "journalMaillingFaxToolStripMenuItem");
             journalMaillingFaxToolStripMenuItem.Name = "journalMaillingFaxToolStripMenuItem";
             journalMaillingFaxToolStripMenuItem.Click += journalDesMaillingFaxToolStripMenuItem_Click;
+            // 
+            // envoiEmailing
+            // 
+            resources.ApplyResources(envoiEmailing, "envoiEmailing");
+            envoiEmailing.Name = "envoiEmailing";
+            envoiEmailing.Click += envoiEmailing_Click;
             // 
             // toolStripSeparator1
             // 

@@ -25,7 +25,8 @@ namespace WEBCONTACT
         System.Collections.Generic.List<fiche> maListeFich = new List<fiche>();
         
         String dossierSource, gdossierSource;
-        string reperTravail = System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Ewaycom\WebContact";
+        // Mono: with '/' as in the paths the file dialogs give, the same file is seen as the same.
+        string reperTravail = (System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Ewaycom\WebContact").Replace('\\', System.IO.Path.DirectorySeparatorChar);
         ADOX.CatalogClass Database_name = new ADOX.CatalogClass();
 
         //relatif au drag and drog

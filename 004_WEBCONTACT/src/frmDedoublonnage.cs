@@ -229,7 +229,7 @@ namespace WEBCONTACT
             if (cmb.Items.Count == 0)
             {
                 // The leading empty string gives each box a blank first choice, for no field.
-                cmb.Items.AddRange(new object[] { "","Nom", "Adresse", "Code Postal", "Ville", "Télécopie", "Telephone1", "Telephone2", "Mobile","Email","Site Web","Annonce"});
+                cmb.Items.AddRange(new object[] { "","Nom", "Adresse", "Code Postal", "Ville", "Télécopie", "Telephone1", "Telephone2", "Mobile","Email","SiteWeb","Annonce"}); // "SiteWeb" as RetourneTypeComp spells it
             }
         }
 

@@ -14,8 +14,9 @@ namespace WEBCONTACT
     public partial class frmFiltreFiche : Form
     {
         /// <summary>
-        /// Folder whose contacts were last filtered; empty until a filter has run. Form1 reloads
-        /// its list when this is the folder it shows.
+        /// Folder the dialog last worked on: the folder filtered, then Filtre once the result is
+        /// saved into it; empty until a filter has run. Form1 reloads its list when this is the
+        /// folder it shows.
         /// </summary>
         public string DossierSelectionne = "";
 
@@ -195,6 +196,7 @@ namespace WEBCONTACT
             frmSplash.Close();
             this.Cursor = Cursors.Default;
             this.lblNbFiche.Text = this.tabFiltre.Rows.Count.ToString() + " fiche(s) enregistrée(s) dans le dossier Filtre";
+            this.DossierSelectionne = "Filtre";
         }
     }
 }

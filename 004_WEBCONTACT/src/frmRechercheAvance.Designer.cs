@@ -454,6 +454,7 @@ namespace WEBCONTACT
                         tv.Sort();
 
                         cnx.Close();
+                        vbyesno = DialogResult.Yes; // the folder is new: nothing to replace or keep, its results go in
             }
             else
             {
@@ -511,6 +512,7 @@ namespace WEBCONTACT
                     cnx.Close();
                     dt.Clear();
                     tv.Sort();
+                    tv.SelectedNode = null; // reselecting the node shown raises no AfterSelect: the list would keep the old results
 
                     for (j = 0; j < tn.Nodes.Count; j++)
                     {

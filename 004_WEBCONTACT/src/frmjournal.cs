@@ -51,7 +51,7 @@ namespace WEBCONTACT
         /// Working folder under the machine-wide application data directory; the log database and
         /// the address files are read from its Mailing Fax subfolder.
         /// </summary>
-        private string reperTravail = (Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Pelrolix\WebContact"); 
+        private string reperTravail = (Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Ewaycom\WebContact"); 
         /// <summary>
         /// Vertical drawing position on the current page; 100 leaves room for the first page's
         /// title and header, and continuation pages restart at 20.

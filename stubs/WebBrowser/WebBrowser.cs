@@ -112,6 +112,7 @@ namespace System.Windows.Forms
         {
             generation++;
             Abort();
+            address.Text = url == null ? "" : url.ToString();
             view.Text = text;
         }
 

@@ -2,7 +2,9 @@
 # Stand-in for the web hosts that the programs call and this machine lacks: the directory sites
 # www.pagesjaunes.fr and www.pagesblanches.fr (home page, results pages built from listings.csv,
 # in the markup that DllPagesBlanches.dllpagesblanches2 and DllPagesJaunesFr.dllpagesjaunesfr2
-# read) and the licence servers request.example and licence.example (they always refuse).
+# read), the licence servers request.example and licence.example (they always refuse), and
+# JaltaTo's update server update.example (the files of the folder update/ beside this file:
+# <product>/<Full|Eval>/xmlupdatefile.xml and the files it lists; 404 for a missing file).
 # The programs reach it as their HTTP proxy, so the addresses in the code stay as they are:
 #   python3 stubs/servers/server.py [--port 8080]
 #   http_proxy=http://127.0.0.1:8080 mono ...
@@ -14,10 +16,11 @@ import html
 import math
 import os
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
-from urllib.parse import parse_qs, urlencode, urlsplit
+from urllib.parse import parse_qs, unquote, urlencode, urlsplit
 
 PER_PAGE = 5
 LISTINGS = os.path.join(os.path.dirname(os.path.abspath(__file__)), "listings.csv")
+UPDATE_DIR = os.path.join(os.path.dirname(os.path.abspath(__file__)), "update")
 
 # The two directories: the results and next-page addresses are ones that Form1.IsPagesJaunesView
 # (STR_CMD_FINDPAGESJAUNES) and Form1.IsPagesBlanchesView (TagPageBlanchesCriteres) recognize.
@@ -58,8 +61,8 @@ def home(site, host):
     s = SITES[site]
     example = "http://%s%s?%s" % (host, s["search"], urlencode(
         {"what": "plombier" if site == "pj" else "martin", "where": "Paris"}))
-    body = ("<h1>%s</h1>\n<p>Recherche : remplissez le formulaire, ou ouvrez l'adresse des résultats "
-            "%s?what=QUOI&amp;where=OÙ (QUOI : nom%s ; OÙ : ville ou code postal), par exemple "
+    body = ("<h1>%s</h1>\n<p>Recherche : remplissez le formulaire, ou tapez dans la barre d'adresse l'adresse des résultats "
+            "%s?what=QUOI&amp;where=OÙ (QUOI : nom%s ; OÙ : ville ou code postal ; vides : toutes les fiches), par exemple "
             "<a href=\"%s\">%s</a></p>\n%s"
             % (esc(s["title"]), esc("http://" + host + s["search"]),
                " ou activité" if site == "pj" else "", esc(example), esc(example), form(site)))
@@ -143,12 +146,24 @@ def refuse(host, path, query):
     return 200, "text/xml; charset=utf-8", b"<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<items></items>\n"
 
 
+def update(host, path, query):
+    # http://update.example/<product>/<Full|Eval>/<file>: a file of the update folder, never one outside it.
+    root = os.path.realpath(UPDATE_DIR)
+    name = os.path.realpath(os.path.join(root, unquote(path).lstrip("/")))
+    if not name.startswith(root + os.sep) or not os.path.isfile(name):
+        return None
+    with open(name, "rb") as f:
+        body = f.read()
+    return 200, "text/xml; charset=utf-8" if name.endswith(".xml") else "application/octet-stream", body
+
+
 # Host -> handler(host, path, query) returning (status, content type, body), or None for 404.
 HOSTS = {
     "www.pagesjaunes.fr": directory,
     "www.pagesblanches.fr": directory,
     "request.example": refuse,
     "licence.example": refuse,
+    "update.example": update,
 }
 
 
