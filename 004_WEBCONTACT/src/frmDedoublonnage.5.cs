@@ -1024,7 +1024,7 @@ namespace WEBCONTACT
                 if (this.m.getfrmRechercherapideOK() == 0)
                 {
                     object obj = new object();
-                    if (lstFicheretenue.Items.Count >= 1)
+                    if (lstFicheretire.Items.Count >= 1)
                     {
                         obj = this.m;
                         frmRecherche = new WEBCONTACT.frmRechRapid(ref lstFicheretire, obj);

@@ -1,6 +1,5 @@
-// Issue 4: contact files, folders and contacts, run from the main window through its own handlers.
-// Each test opens a contact file of its own (a temporary folder), named as the current file in the
-// registry, as the recent-file list would.
+// Issue 4: contact files, folders and contacts, run from the main window through its own handlers, each test on a
+// contact file of its own (a temporary folder) that the registry names as the current one.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,28 +21,32 @@ namespace WebContact.Tests
 
         public void Dispose() { Directory.Delete(dir, true); }
 
-        /// <summary>A contact file as the program makes it: INTERNAL, the two result folders, and the folders given.</summary>
-        string NewMdb(string name, params string[] folders)
+        /// <summary>A contact file as the program makes it (INTERNAL, the two result folders), and, when contacts are named, a folder
+        /// "Clients" holding them (address "1 rue " + name).</summary>
+        string NewMdb(string name, params string[] clients)
         {
             string path = Path.Combine(dir, name);
             using (SqliteConnection c = new SqliteConnection("Data Source=" + path))
             {
                 c.Open();
-                foreach (string sql in new[] { "CREATE TABLE INTERNAL (NumVersion char(64))" }.Concat(new[] { "RésultatCapture", "RésultatRecherche" }.Concat(folders).Select(f =>
+                foreach (string sql in new[] { "CREATE TABLE INTERNAL (NumVersion char(64))" }.Concat(new[] { "RésultatCapture", "RésultatRecherche", "Clients" }.Take(clients.Length == 0 ? 2 : 3).Select(f =>
                     "CREATE TABLE [" + f + "] (Nom char(128), Adresse char(128), codepostal char(32),Ville char(64),Pays char(128),Telephone1 char(32),Telephone2 char(32),Mobile char(32),Telecopie char(32),Email char(64),N°Siret char(64),CodeNaf char(64),Effectif char(64),Siteweb char(128),Annonce char(128))")))
                     using (SqliteCommand cmd = new SqliteCommand(sql, c)) cmd.ExecuteNonQuery();
             }
+            foreach (string n in clients) Ui.Insert(path, "Clients", n, "1 rue " + n);
             return path;
         }
 
-        /// <summary>The main window on the given file, the registry naming it as the newest recent file.</summary>
-        static Form1 Start(string mdb, string older = "")
+        /// <summary>The main window on the given file, named as the newest recent file (older: the next one), the folder selected.</summary>
+        static Form1 Start(string mdb, string folder = null, string older = "")
         {
             using (RegistryKey k = Registry.CurrentUser.CreateSubKey(@"Software\Pelrolix\webcontact\Fichiermdb"))
             {
                 k.SetValue("chemin_mdb1", ""); k.SetValue("chemin_mdb2", ""); k.SetValue("chemin_mdb3", older); k.SetValue("chemin_mdb4", mdb);
             }
-            return Ui.StartMain();
+            Form1 main = Ui.StartMain();
+            if (folder != null) Select(main, folder);
+            return main;
         }
 
         static TreeView Tree(Form1 main) { return Ui.Get<TreeView>(main, "treeView1"); }
@@ -110,28 +113,27 @@ namespace WebContact.Tests
         [Fact]
         public void OpenLoadsAnotherFileButRefusesAnIncompatibleOneAndTheOneAlreadyOpen()
         {
-            string current = Ui.DefaultMdb, other = NewMdb("autre.mdb", "Clients"), plain = Path.Combine(dir, "simple.mdb");
-            Ui.Insert(other, "Clients", "Durand", "1 rue Haute");
-            using (SqliteConnection c = new SqliteConnection("Data Source=" + plain)) { c.Open(); new SqliteCommand("CREATE TABLE Clients (Nom char(128))", c).ExecuteNonQuery(); }
+            string other = NewMdb("autre.mdb", "Durand"), plain = Path.Combine(dir, "simple.mdb");
+            using (SqliteConnection c = new SqliteConnection("Data Source=" + plain))
+            using (SqliteCommand cmd = new SqliteCommand("CREATE TABLE Clients (Nom char(128))", c)) { c.Open(); cmd.ExecuteNonQuery(); }
             Ui.Run(() =>
             {
                 Form1 main = Start(""); // the default contact file
                 OpenFileDialog d = Ui.Get<OpenFileDialog>(main, "openFileDialog1");
                 using (Ui.Answerer msg = Ui.AnswerMessages(DialogResult.OK))
                 {
-                    foreach (string refused in new[] { plain, current })
+                    foreach (string refused in new[] { plain, Ui.DefaultMdb })
                         using (Choose(d, refused))
                             Ui.Click(main, "ouvrirToolStripMenuItem_Click");
                     Assert.Equal(new[] { R.msg_mdbIncompatible + "\r\n" + R.msg_mdbIncompatible2, R.msg_FichiermdbOuvert }, msg.Seen);
                 }
-                Assert.Equal(current, main._fichier_mdb);
-                Assert.True(File.Exists(current));
-
+                Assert.Equal(Ui.DefaultMdb, main._fichier_mdb);
+                Assert.True(File.Exists(Ui.DefaultMdb));
                 using (Choose(d, other))
                     Ui.Click(main, "ouvrirToolStripMenuItem_Click");
                 Assert.Equal("Fichier mdb courant : autre.mdb", main.fichier_mdb.Text);
                 Assert.Contains("Clients", Folders(main));
-                Assert.False(File.Exists(current));
+                Assert.False(File.Exists(Ui.DefaultMdb));
                 Ui.CloseMain(main);
             });
         }
@@ -139,10 +141,10 @@ namespace WebContact.Tests
         [Fact]
         public void RecentFileOfTheMenuOpensAndTheListIsSavedAtClose()
         {
-            string a = NewMdb("a.mdb"), b = NewMdb("b.mdb", "Clients");
+            string a = NewMdb("a.mdb"), b = NewMdb("b.mdb", "Durand");
             Ui.Run(() =>
             {
-                Form1 main = Start(a, b);
+                Form1 main = Start(a, null, b);
                 ToolStripMenuItem mdb2 = Ui.Get<ToolStripMenuItem>(main, "mdb2");
                 Assert.Equal("b.mdb", mdb2.Text);
                 mdb2.PerformClick();
@@ -152,10 +154,7 @@ namespace WebContact.Tests
                 Assert.True(mdb2.Checked);
                 Ui.CloseMain(main);
                 using (RegistryKey k = Registry.CurrentUser.OpenSubKey(@"Software\Pelrolix\webcontact\Fichiermdb"))
-                {
-                    Assert.Equal(b, k.GetValue("chemin_mdb4"));
-                    Assert.Equal(a, k.GetValue("chemin_mdb3"));
-                }
+                    Assert.Equal(new object[] { a, b }, new[] { k.GetValue("chemin_mdb3"), k.GetValue("chemin_mdb4") });
                 Assert.False(File.Exists(b));
             });
         }
@@ -169,7 +168,10 @@ namespace WebContact.Tests
                 Form1 main = Start(mdb);
                 using (Ui.Answerer msg = Ui.AnswerMessages(DialogResult.OK))
                 using (FolderName("", "a]b", "Clients"))
+                {
                     Ui.Click(main, "nouveauDossier_Click");
+                    Assert.Equal(new[] { R.msg_erreurAjoutrDossier, R.msg_erreurAjoutrDossier, R.msg_dossierOk }, msg.Seen);
+                }
                 Assert.Contains("Clients", Tables(mdb));
                 Assert.Equal("Clients", Tree(main).SelectedNode.Text);
                 Ui.CloseMain(main);
@@ -179,20 +181,17 @@ namespace WebContact.Tests
         [Fact]
         public void RenameCopiesTheContactsUnderTheNewNameAndDropsTheOldFolder()
         {
-            string mdb = NewMdb("c.mdb", "Clients");
-            Ui.Insert(mdb, "Clients", "Durand", "1 rue Haute");
-            Ui.Insert(mdb, "Clients", "Martin", "2 rue Basse");
+            string mdb = NewMdb("c.mdb", "Durand", "Martin");
             Ui.Run(() =>
             {
-                Form1 main = Start(mdb);
-                Select(main, "Clients");
-                // A name already taken is refused and asked again.
-                using (Ui.Answerer msg = Ui.AnswerMessages(DialogResult.OK))
+                Form1 main = Start(mdb, "Clients");
+                // A name already used is refused and asked again.
+                using (Ui.AnswerMessages(DialogResult.OK))
                 using (FolderName("RésultatCapture", "Fournisseurs"))
                     Ui.Click(main, "renommerDossier_Click");
                 Assert.Equal(new[] { "Durand", "Martin" }, Names(mdb, "Fournisseurs"));
-                Assert.DoesNotContain("Clients", Tables(mdb));
-                Assert.Equal(new[] { "Fournisseurs", "RésultatCapture", "RésultatRecherche" }, Folders(main).OrderBy(s => s).ToArray());
+                Assert.Equal(new[] { "Fournisseurs", "INTERNAL", "RésultatCapture", "RésultatRecherche" }, Tables(mdb));
+                Assert.Equal(new[] { "Fournisseurs", "RésultatCapture", "RésultatRecherche" }, Folders(main).OrderBy(f => f));
                 Assert.Equal(new[] { "Durand", "Martin" }, Listed(main));
                 Ui.CloseMain(main);
             });
@@ -216,7 +215,7 @@ namespace WebContact.Tests
                         Ui.Click(main, "supprimerdossier_Click");
                         Ui.Click(main, "supprimerToolStripMenuItem_Click");
                         Assert.Empty(asked.Seen);
-                        Assert.Equal(new[] { R.msg_renameResultrecher, R.msg_renameResultrecher, R.msg_renameResultrecher, R.msg_erreurSupDossier, R.msg_erreurSupDossier }, msg.Seen);
+                        Assert.Equal(Enumerable.Repeat(R.msg_renameResultrecher, 3).Concat(Enumerable.Repeat(R.msg_erreurSupDossier, 2)), msg.Seen);
                         msg.Seen.Clear();
                     }
                 Assert.Equal(new[] { "INTERNAL", "RésultatCapture", "RésultatRecherche" }, Tables(mdb));
@@ -227,14 +226,16 @@ namespace WebContact.Tests
         [Fact]
         public void DeleteDropsTheFolderOnlyAfterYes()
         {
-            string mdb = NewMdb("c.mdb", "Clients");
+            string mdb = NewMdb("c.mdb", "Durand");
             Ui.Run(() =>
             {
-                Form1 main = Start(mdb);
-                Select(main, "Clients");
+                Form1 main = Start(mdb, "Clients");
                 foreach (DialogResult answer in new[] { DialogResult.No, DialogResult.Yes })
+                {
+                    Assert.Contains("Clients", Tables(mdb));
                     using (Ui.AnswerMessages(answer))
                         Ui.Click(main, "supprimerdossier_Click");
+                }
                 Assert.DoesNotContain("Clients", Tables(mdb));
                 Assert.DoesNotContain("Clients", Folders(main));
                 Ui.CloseMain(main);
@@ -244,13 +245,10 @@ namespace WebContact.Tests
         [Fact]
         public void PropertiesShowTheFileTheFolderAndItsNumberOfContacts()
         {
-            string mdb = NewMdb("c.mdb", "Clients");
-            Ui.Insert(mdb, "Clients", "Durand", "1 rue Haute");
-            Ui.Insert(mdb, "Clients", "Martin", "2 rue Basse");
+            string mdb = NewMdb("c.mdb", "Durand", "Martin");
             Ui.Run(() =>
             {
-                Form1 main = Start(mdb);
-                Select(main, "Clients");
+                Form1 main = Start(mdb, "Clients");
                 string[] shown = null;
                 using (Ui.Answer(f => f is frmpropriete, f => { frmpropriete p = (frmpropriete)f; shown = new[] { p.lblfichier_princip.Text, p.lblchemin1.Text + p.lblchemin2.Text, p.lblnom_fiche.Text, p.lblnb_fiche.Text }; f.Close(); }))
                     Ui.Click(main, "propriétésDossiers_Click");
@@ -262,14 +260,11 @@ namespace WebContact.Tests
         [Fact]
         public void SelectingAFolderListsItsContactsAndAllFoldersListsEveryContact()
         {
-            string mdb = NewMdb("c.mdb", "Clients");
-            Ui.Insert(mdb, "Clients", "Durand", "1 rue Haute");
-            Ui.Insert(mdb, "Clients", "Martin", "2 rue Basse");
+            string mdb = NewMdb("c.mdb", "Durand", "Martin");
             Ui.Insert(mdb, "RésultatCapture", "Bernard", "3 place Neuve");
             Ui.Run(() =>
             {
-                Form1 main = Start(mdb);
-                Select(main, "Clients");
+                Form1 main = Start(mdb, "Clients");
                 Assert.Equal(new[] { "Durand", "Martin" }, Listed(main));
                 Select(main, null);
                 Assert.Equal(new[] { "Bernard", "Durand", "Martin" }, Listed(main));
@@ -281,11 +276,10 @@ namespace WebContact.Tests
         [Fact]
         public void NewContactGoesIntoTheCurrentFolderNotWithoutCompanyNorIntoSearchResults()
         {
-            string mdb = NewMdb("c.mdb", "Clients");
+            string mdb = NewMdb("c.mdb");
             Ui.Run(() =>
             {
-                Form1 main = Start(mdb);
-                Select(main, "Clients");
+                Form1 main = Start(mdb, "RésultatCapture");
                 Queue<string> societe = new Queue<string>(new[] { "", "Durand SA" });
                 using (Ui.Answerer msg = Ui.AnswerMessages(DialogResult.OK))
                 using (Ui.Answerer asked = Ui.Answer(f => f is dialogNouvel_fiche, f =>
@@ -296,14 +290,12 @@ namespace WebContact.Tests
                 }))
                 {
                     Ui.Click(main, "ssmenu_nvEnrg_Click");
-                    Assert.Equal(new[] { R.msg_SaisiSociete }, msg.Seen);
-                    Assert.Equal(new[] { "Durand SA;1 rue Haute;Paris" }, Ui.Rows(mdb, "select Nom, Adresse, Ville from Clients").Select(r => string.Join(";", r.Select(x => x.Trim()))));
+                    Assert.Equal(new[] { "Durand SA;1 rue Haute;Paris" }, Ui.Rows(mdb, "select Nom, Adresse, Ville from RésultatCapture").Select(r => string.Join(";", r.Select(x => x.Trim()))));
                     Assert.Equal(new[] { "Durand SA" }, Listed(main));
-
                     Select(main, "RésultatRecherche");
                     Ui.Click(main, "nveau_fiche_Click");
                     Assert.Equal(2, asked.Seen.Count);
-                    Assert.Equal(R.msg_nouvellefiche2, msg.Seen.Last());
+                    Assert.Equal(new[] { R.msg_SaisiSociete, R.msg_nouvellefiche2 }, msg.Seen);
                 }
                 Ui.CloseMain(main);
             });
@@ -312,13 +304,12 @@ namespace WebContact.Tests
         [Fact]
         public void ModifyUpdatesInPlaceOrSavesAsANewContactAndOpensOnDoubleClickAndReturn()
         {
-            string mdb = NewMdb("c.mdb", "Clients");
-            Ui.Insert(mdb, "Clients", "Durand", "1 rue Haute", "75001", "Paris");
-            Ui.Insert(mdb, "Clients", "Martin", "2 rue Basse", "69001", "Lyon");
+            string mdb = NewMdb("c.mdb");
+            Ui.Insert(mdb, "RésultatCapture", "Durand", "1 rue Haute", "75001", "Paris");
+            Ui.Insert(mdb, "RésultatCapture", "Martin", "2 rue Basse", "69001", "Lyon");
             Ui.Run(() =>
             {
-                Form1 main = Start(mdb);
-                Select(main, "Clients");
+                Form1 main = Start(mdb, "RésultatCapture");
                 SelectItems(main, "Durand");
                 // "Modifier" (the dialog's Cancel result) updates the row in place.
                 using (Ui.Answer(f => f is modif_fiche, f => { ((modif_fiche)f).txtVille.Text = "Nice"; Ui.Get<Button>(f, "btnAnnuler").PerformClick(); }))
@@ -333,7 +324,7 @@ namespace WebContact.Tests
                     Assert.Equal(2, asked.Seen.Count);
                 }
                 Assert.Equal(new[] { "Durand;Nice", "Durand Fils;Nice", "Durand Fils;Lyon", "Martin;Lyon" },
-                    Ui.Rows(mdb, "select Nom, Ville from Clients order by Nom, Ville desc").Select(r => r[0].Trim() + ";" + r[1].Trim()));
+                    Ui.Rows(mdb, "select Nom, Ville from RésultatCapture order by Nom, Ville desc").Select(r => r[0].Trim() + ";" + r[1].Trim()));
                 Assert.Equal(new[] { "Durand", "Durand Fils", "Durand Fils", "Martin" }, Listed(main));
                 Ui.CloseMain(main);
             });
@@ -342,12 +333,11 @@ namespace WebContact.Tests
         [Fact]
         public void DetailsShowTheSelectedContactReadOnly()
         {
-            string mdb = NewMdb("c.mdb", "Clients");
-            Ui.Insert(mdb, "Clients", "Durand", "1 rue Haute", "75001", "Paris", "0102030405", "", "", "", "contact@durand.fr", "www.durand.fr", "Plomberie");
+            string mdb = NewMdb("c.mdb");
+            Ui.Insert(mdb, "RésultatCapture", "Durand", "1 rue Haute", "75001", "Paris", "0102030405", "", "", "", "contact@durand.fr", "www.durand.fr", "Plomberie");
             Ui.Run(() =>
             {
-                Form1 main = Start(mdb);
-                Select(main, "Clients");
+                Form1 main = Start(mdb, "RésultatCapture");
                 SelectItems(main, "Durand");
                 frmDetail shown = null;
                 using (Ui.Answer(f => f is frmDetail, f => { shown = (frmDetail)f; f.Close(); }))
@@ -360,33 +350,18 @@ namespace WebContact.Tests
         }
 
         [Fact]
-        public void DeleteRemovesTheSelectedContactsAfterTheQuestion()
+        public void DeleteRemovesTheSelectedContactsAfterTheQuestionAndDeleteAllEmptiesTheFolder()
         {
-            string mdb = NewMdb("c.mdb", "Clients");
-            foreach (string n in new[] { "Bernard", "Durand", "Martin" }) Ui.Insert(mdb, "Clients", n, "1 rue " + n);
+            string mdb = NewMdb("c.mdb", "Bernard", "Durand", "Martin");
             Ui.Run(() =>
             {
-                Form1 main = Start(mdb);
-                Select(main, "Clients");
+                Form1 main = Start(mdb, "Clients");
                 SelectItems(main, "Bernard", "Martin");
                 foreach (DialogResult answer in new[] { DialogResult.No, DialogResult.Yes })
                     using (Ui.AnswerMessages(answer))
                         Ui.Click(main, "sup_fiche_Click");
                 Assert.Equal(new[] { "Durand" }, Names(mdb, "Clients"));
                 Assert.Equal(new[] { "Durand" }, Listed(main));
-                Ui.CloseMain(main);
-            });
-        }
-
-        [Fact]
-        public void DeleteAllEmptiesTheFolder()
-        {
-            string mdb = NewMdb("c.mdb", "Clients");
-            foreach (string n in new[] { "Bernard", "Durand" }) Ui.Insert(mdb, "Clients", n, "1 rue " + n);
-            Ui.Run(() =>
-            {
-                Form1 main = Start(mdb);
-                Select(main, "Clients");
                 using (Ui.AnswerMessages(DialogResult.Yes))
                     Ui.Click(main, "ssmenu_suptout_Click");
                 Assert.Empty(Names(mdb, "Clients"));
@@ -398,12 +373,10 @@ namespace WebContact.Tests
         [Fact]
         public void CopyAndMoveToAnotherFolderFromTheListMenu()
         {
-            string mdb = NewMdb("c.mdb", "Clients");
-            foreach (string n in new[] { "Bernard", "Durand", "Martin" }) Ui.Insert(mdb, "Clients", n, "1 rue " + n);
+            string mdb = NewMdb("c.mdb", "Bernard", "Durand", "Martin");
             Ui.Run(() =>
             {
-                Form1 main = Start(mdb);
-                Select(main, "Clients");
+                Form1 main = Start(mdb, "Clients");
                 SelectItems(main, "Bernard", "Durand");
                 Ui.Call(main, "contextemenu_liste_Opening", main, new System.ComponentModel.CancelEventArgs());
                 ToolStripMenuItem copier = Ui.Get<ToolStripMenuItem>(main, "copierVers"), deplacer = Ui.Get<ToolStripMenuItem>(main, "deplacerVers");
@@ -421,12 +394,10 @@ namespace WebContact.Tests
         [Fact]
         public void DropOnAFolderCopiesWithCtrlMovesWithoutAndIsRefusedOnItsOwnFolder()
         {
-            string mdb = NewMdb("c.mdb", "Clients");
-            foreach (string n in new[] { "Bernard", "Durand", "Martin" }) Ui.Insert(mdb, "Clients", n, "1 rue " + n);
+            string mdb = NewMdb("c.mdb", "Bernard", "Durand", "Martin");
             Ui.Run(() =>
             {
-                Form1 main = Start(mdb);
-                Select(main, "Clients");
+                Form1 main = Start(mdb, "Clients");
                 TreeView tree = Tree(main);
                 Action<string, int> drop = (folder, keys) =>
                 {
@@ -436,9 +407,9 @@ namespace WebContact.Tests
                     Ui.Call(main, "treeView1_DragEnter", tree, e);
                     Ui.Call(main, "treeView1_DragDrop", tree, e);
                 };
+                SelectItems(main, "Bernard", "Durand");
                 using (Ui.Answerer msg = Ui.AnswerMessages(DialogResult.OK))
                 {
-                    SelectItems(main, "Bernard", "Durand");
                     drop("Clients", 0);
                     Assert.Equal(new[] { R.msg_draggimpossible }, msg.Seen);
                 }
@@ -460,15 +431,12 @@ namespace WebContact.Tests
             Ui.Run(() =>
             {
                 Form1 main = Start(mdb);
-                ToolStrip toolbar = Ui.Get<ToolStrip>(main, "barreoutil_menu");
-                StatusStrip status = Ui.Get<StatusStrip>(main, "barre_staut");
                 string[] items = { "mnu_barreDoutils", "racourci_barreDoutils", "mnu_barreDeStatus", "racourci_barreDeStatut" };
-                Func<string> state = () => toolbar.Visible + " " + status.Visible + " " + string.Join(" ", items.Select(i => Ui.Get<ToolStripMenuItem>(main, i).Checked));
-                Ui.Get<ToolStripMenuItem>(main, "mnu_barreDoutils").PerformClick();
-                Ui.Get<ToolStripMenuItem>(main, "racourci_barreDeStatut").PerformClick();
+                Func<string> state = () => Ui.Get<ToolStrip>(main, "barreoutil_menu").Visible + " " + Ui.Get<StatusStrip>(main, "barre_staut").Visible + " "
+                    + string.Join(" ", items.Select(i => Ui.Get<ToolStripMenuItem>(main, i).Checked));
+                foreach (int i in new[] { 0, 3 }) Ui.Get<ToolStripMenuItem>(main, items[i]).PerformClick();
                 Assert.Equal("False False False False False False", state());
-                Ui.Get<ToolStripMenuItem>(main, "racourci_barreDoutils").PerformClick();
-                Ui.Get<ToolStripMenuItem>(main, "mnu_barreDeStatus").PerformClick();
+                foreach (int i in new[] { 1, 2 }) Ui.Get<ToolStripMenuItem>(main, items[i]).PerformClick();
                 Assert.Equal("True True True True True True", state());
                 Ui.CloseMain(main);
             });

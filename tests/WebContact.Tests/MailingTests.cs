@@ -228,43 +228,12 @@ namespace WebContact.Tests
                 using (new FaxFolder())
                 {
                     Configure();
+                    string csv = Path.Combine(Path.GetTempPath(), "journal" + Guid.NewGuid().ToString("N") + ".csv");
                     // Mono's file dialog keeps its last folder and names in ~/.mono/mwf_config: put back as it was.
                     string mwf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config");
                     byte[] mwfBefore = File.Exists(mwf) ? File.ReadAllBytes(mwf) : null;
-                    Form1 main = StartWithContacts();
-                    string csv = Path.Combine(Path.GetTempPath(), "journal" + Guid.NewGuid().ToString("N") + ".csv");
-                    using (Ui.Answerer msg = Ui.AnswerMessages(DialogResult.OK))
-                    {
-                        // No journal yet: nothing to save.
-                        using (Answer(f => f is frmjournal, f => { Item(f, "tool_enrg").PerformClick(); f.Close(); }))
-                            Item(main, "journalMaillingFaxToolStripMenuItem").PerformClick();
-                        Assert.Equal(new[] { WEBCONTACT.Properties.Resources.msg_journalVide }, msg.Seen);
-                    }
-
-                    string doc = Path.Combine(Path.GetTempPath(), "offre.pdf");
-                    File.WriteAllText(doc, "%PDF-1.4");
-                    SendFax(main, doc);
-                    File.Delete(doc);
-
-                    using (Answer(f => f is frm_enrgJournal, f => f.DialogResult = DialogResult.OK))
-                    using (Answer(f => f.Text == "Enregistrer le fichier journal de mailing fax", f =>
-                    {
-                        // The save dialog (Mono's own form): type the name and press Enregistrer.
-                        SaveFileDialog save = Ui.Get<SaveFileDialog>(Application.OpenForms.OfType<frmjournal>().Single(), "saveFileDialog1");
-                        Ui.Get<ComboBox>(save, "fileNameComboBox").Text = csv;
-                        Ui.Get<Button>(save, "openSaveButton").PerformClick();
-                    }))
-                    using (Answer(f => f is frmjournal, f =>
-                    {
-                        ListView list = Ui.Get<ListView>(f, "list_journal");
-                        Assert.Single(list.Items);
-                        Item(f, "tool_enrg").PerformClick();
-                        f.Close();
-                    }))
-                        Item(main, "journalMaillingFaxToolStripMenuItem").PerformClick();
-                    Ui.CloseMain(main);
-
-                    if (mwfBefore != null) File.WriteAllBytes(mwf, mwfBefore); else File.Delete(mwf);
+                    try { Journal(csv); }
+                    finally { if (mwfBefore != null) File.WriteAllBytes(mwf, mwfBefore); else File.Delete(mwf); }
                     string[] line = File.ReadAllText(csv, Encoding.GetEncoding(1252)).Split(';');
                     File.Delete(csv);
                     Assert.Equal(5, line.Length);
@@ -272,6 +241,42 @@ namespace WebContact.Tests
                     Assert.Equal(new[] { "AdresseContact1.csv", "2", "offre.pdf\r\n" }, line.Skip(2));
                 }
             });
+        }
+
+        /// <summary>Fichier > Journal des mailing fax, empty, then after a mailing fax: saved as CSV to csv.</summary>
+        static void Journal(string csv)
+        {
+            Form1 main = StartWithContacts();
+            using (Ui.Answerer msg = Ui.AnswerMessages(DialogResult.OK))
+            {
+                // No journal yet: nothing to save.
+                using (Answer(f => f is frmjournal, f => { Item(f, "tool_enrg").PerformClick(); f.Close(); }))
+                    Item(main, "journalMaillingFaxToolStripMenuItem").PerformClick();
+                Assert.Equal(new[] { WEBCONTACT.Properties.Resources.msg_journalVide }, msg.Seen);
+            }
+
+            string doc = Path.Combine(Path.GetTempPath(), "offre.pdf");
+            File.WriteAllText(doc, "%PDF-1.4");
+            SendFax(main, doc);
+            File.Delete(doc);
+
+            using (Answer(f => f is frm_enrgJournal, f => f.DialogResult = DialogResult.OK))
+            using (Answer(f => f.Text == "Enregistrer le fichier journal de mailing fax", f =>
+            {
+                // The save dialog (Mono's own form): type the name and press Enregistrer.
+                SaveFileDialog save = Ui.Get<SaveFileDialog>(Application.OpenForms.OfType<frmjournal>().Single(), "saveFileDialog1");
+                Ui.Get<ComboBox>(save, "fileNameComboBox").Text = csv;
+                Ui.Get<Button>(save, "openSaveButton").PerformClick();
+            }))
+            using (Answer(f => f is frmjournal, f =>
+            {
+                ListView list = Ui.Get<ListView>(f, "list_journal");
+                Assert.Single(list.Items);
+                Item(f, "tool_enrg").PerformClick();
+                f.Close();
+            }))
+                Item(main, "journalMaillingFaxToolStripMenuItem").PerformClick();
+            Ui.CloseMain(main);
         }
 
         /// <summary>Fichier > E-mailing: ticks the folder, lists its e-mail contacts, writes a message and sends it; then runs after.</summary>
