@@ -1311,17 +1311,19 @@ namespace WEBCONTACT
         /// <summary>
         /// Runs when the pending send ends. It reports an error or cancellation, then advances i
         /// and either mails the next recipient or closes the progress dialog, which ends the
-        /// ShowDialog call in emettre_mail. Every branch advances i, so a failed or cancelled send
-        /// still moves on. With three recipients, the first completion raises i to 1 and mails item
-        /// 1, the second raises it to 2 and mails item 2, and the third raises it to 3 and closes
-        /// the dialog.
+        /// ShowDialog call in emettre_mail. A failed send still moves on; once the dialog has
+        /// answered OK (Annuler), the mailing stops. With three recipients, the first completion
+        /// raises i to 1 and mails item 1, the second raises it to 2 and mails item 2, and the third
+        /// raises it to 3 and closes the dialog.
         /// </summary>
         private void MailSendCompleted(object sender, AsyncCompletedEventArgs e)
         {
             // Captured before EnvoyerEmail replaces this.mail with the next message, so the
             // finished one can still be disposed at the end.
             MailMessage mailEnvoye = this.mail;
-            if (e.Error == null && !e.Cancelled)
+            // Mono's SendAsyncCancel does not cancel the send, so its completion never says Cancelled:
+            // the dialog's OK (Annuler) says it.
+            if (e.Error == null && !e.Cancelled && this.frmprgr.DialogResult != DialogResult.OK)
             {
                 // On success only the timer stops; the bar keeps its value until the next send
                 // resets it.
@@ -1342,11 +1344,12 @@ namespace WEBCONTACT
             }
 
             ++this.i;
-            if (this.i < this.listdest.Items.Count)
+            if (this.i < this.listdest.Items.Count && this.frmprgr.DialogResult != DialogResult.OK)
             {
                 // Subject and body are read from the form again and reconverted to HTML for every
-                // recipient rather than cached.
-                this.EnvoyerEmail(this.listdest.Items[this.i].Text, this.listdest.Items[this.i].SubItems[1].Text, this.txt_obj.Text, this.mef.rtfToHtmlConverter(this.rtb_msg.Rtf));
+                // recipient rather than cached. Mono raises SendCompleted before the client is free
+                // for another SendAsync, so the next send starts once this handler has returned.
+                this.BeginInvoke(new MethodInvoker(() => this.EnvoyerEmail(this.listdest.Items[this.i].Text, this.listdest.Items[this.i].SubItems[1].Text, this.txt_obj.Text, this.mef.rtfToHtmlConverter(this.rtb_msg.Rtf))));
                 // The bar restarts from zero for the next recipient.
                 this.frmprgr.prgr_bar.Value = 0;
             }
@@ -1354,8 +1357,7 @@ namespace WEBCONTACT
             {
                 this.frmprgr.Close();
             }
-            // this.mail already refers to the next message here, so only the finished one is
-            // disposed.
+            // Only the finished message is disposed; the next one is built by EnvoyerEmail.
             mailEnvoye.Dispose();
         }
 
