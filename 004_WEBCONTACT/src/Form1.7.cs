@@ -559,7 +559,10 @@ namespace WEBCONTACT
 			if (e.Item.Selected == true)
 			{
 				if (CloneLstView == null)
+				{
 					CloneLstView = new ListView();
+					CloneLstView.BeginUpdate(); // Mono: a list never laid out throws when a 17th selected item is added, unless it is updating
+				}
 
 				Type type = e.Item.GetType();
 				var propertyInfos = type.GetProperties();

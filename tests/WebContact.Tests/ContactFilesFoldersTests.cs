@@ -331,6 +331,21 @@ namespace WebContact.Tests
         }
 
         [Fact]
+        public void SelectingContactsManyTimesLeavesTheWindowAndTheListAsTheyWere()
+        {
+            string mdb = NewMdb("c.mdb", "Bernard", "Durand", "Martin");
+            Ui.Run(() =>
+            {
+                Form1 main = Start(mdb, "Clients");
+                for (int n = 0; n < 40; n++) SelectItems(main, new[] { "Bernard", "Durand", "Martin" }[n % 3]);
+                Ui.Pump(100);
+                Assert.True(main.Visible);
+                Assert.Equal(new[] { "Bernard", "Durand", "Martin" }, Listed(main));
+                Ui.CloseMain(main);
+            });
+        }
+
+        [Fact]
         public void DetailsShowTheSelectedContactReadOnly()
         {
             string mdb = NewMdb("c.mdb");
