@@ -183,6 +183,9 @@ namespace WEBCONTACT
                                     item1.SubItems.Add(fch.txtSiteweb.Text);
                                     item1.SubItems.Add(fch.txtpresentation.Text);
                                     listView1.Items.Add(item1);
+                                    tab_fiches.Rows.Add(fch.txtSociete.Text, fch.txtAdresse.Text, fch.TxtCodePostal.Text, fch.txtVille.Text, fch.txtTelephone1.Text, fch.txtTelephone2.Text,
+                                        fch.txtMobile.Text, fch.txtTelecopie.Text, fch.txtMail.Text, fch.txtSiteweb.Text, fch.txtpresentation.Text);
+                                    tab_fiches.AcceptChanges();
 									listView1.Update();
 									nb_fiches.Text = "Nombre de fiches : " + listView1.Items.Count.ToString();									
 								
@@ -304,6 +307,9 @@ namespace WEBCONTACT
                                 item2.SubItems.Add(fch_modif.txtSiteweb.Text);
                                 item2.SubItems.Add(fch_modif.txtPresentation.Text);
                                 listView1.Items.Add(item2);
+                                tab_fiches.Rows.Add(fch_modif.txtSociete.Text, fch_modif.txtAdresse.Text, fch_modif.txtCodePostal.Text, fch_modif.txtVille.Text, fch_modif.txtTelephone1.Text, fch_modif.txtTelephone2.Text,
+                                    fch_modif.txtMobile.Text, fch_modif.txtTelecopie.Text, fch_modif.txtMail.Text, fch_modif.txtSiteweb.Text, fch_modif.txtPresentation.Text);
+                                tab_fiches.AcceptChanges();
                                 nb_fiches.Text = "Nombre de fiches : " + listView1.Items.Count.ToString();
                                 Conn.Close();
                             }
@@ -348,6 +354,10 @@ namespace WEBCONTACT
                                 cmd.Parameters.AddWithValue("?", item1.SubItems[3].Text);
 
                                 cmd.ExecuteNonQuery();
+                                foreach (DataRow rw in tab_fiches.Select("Nom='" + item1.Text.Replace("'", "''") + "' and Adresse='" + item1.SubItems[1].Text.Replace("'", "''") + "' and Ville='" + item1.SubItems[3].Text.Replace("'", "''") + "'"))
+                                    rw.ItemArray = new object[] { fch_modif.txtSociete.Text, fch_modif.txtAdresse.Text, fch_modif.txtCodePostal.Text, fch_modif.txtVille.Text, fch_modif.txtTelephone1.Text,
+                                        fch_modif.txtTelephone2.Text, fch_modif.txtMobile.Text, fch_modif.txtTelecopie.Text, fch_modif.txtMail.Text, fch_modif.txtSiteweb.Text, fch_modif.txtPresentation.Text };
+                                tab_fiches.AcceptChanges();
 
                                 // Only the selected item is overwritten; its position in the list
                                 // and its image stay the same, matching the row that was updated

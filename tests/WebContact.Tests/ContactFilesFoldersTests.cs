@@ -407,6 +407,36 @@ namespace WebContact.Tests
         }
 
         [Fact]
+        public void AfterNewModifyDeleteAndMoveTheListTheCountAndTheFileAgree()
+        {
+            string mdb = NewMdb("c.mdb");
+            Ui.Run(() =>
+            {
+                Form1 main = Start(mdb, "RésultatCapture");
+                foreach (string name in new[] { "Bernard", "Durand", "Martin" })
+                    using (Ui.Answer(f => f is dialogNouvel_fiche, f => { ((dialogNouvel_fiche)f).txtSociete.Text = name; ((dialogNouvel_fiche)f).txtAdresse.Text = "1 rue " + name; ((dialogNouvel_fiche)f).btnNouveau.PerformClick(); }))
+                        Ui.Click(main, "ssmenu_nvEnrg_Click");
+                SelectItems(main, "Durand");
+                using (Ui.Answer(f => f is modif_fiche, f => { ((modif_fiche)f).txtTelephone1.Text = "0102030405"; Ui.Get<Button>(f, "btnAnnuler").PerformClick(); }))
+                    Ui.Click(main, "ssmenu_modif_fiche_Click");
+                SelectItems(main, "Martin");
+                using (Ui.Answer(f => f is modif_fiche, f => { ((modif_fiche)f).txtSociete.Text = "Martin Fils"; Ui.Get<Button>(f, "btnOk").PerformClick(); }))
+                    Ui.Click(main, "ssmenu_modif_fiche_Click");
+                SelectItems(main, "Bernard");
+                using (Ui.AnswerMessages(DialogResult.Yes))
+                    Ui.Click(main, "sup_fiche_Click");
+                SelectItems(main, "Durand");
+                Ui.Call(main, "contextemenu_liste_Opening", main, new System.ComponentModel.CancelEventArgs());
+                Ui.Get<ToolStripMenuItem>(main, "deplacerVers").DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "RésultatRecherche").PerformClick();
+                Assert.Equal(new[] { "Martin", "Martin Fils" }, Names(mdb, "RésultatCapture"));
+                Assert.Equal(new[] { "Martin", "Martin Fils" }, Listed(main));
+                Assert.Equal("Nombre de fiches : 2", main.nb_fiches.Text);
+                Assert.Equal(new[] { "Durand;0102030405" }, Ui.Rows(mdb, "select Nom, Telephone1 from RésultatRecherche").Select(r => r[0].Trim() + ";" + r[1].Trim()));
+                Ui.CloseMain(main);
+            });
+        }
+
+        [Fact]
         public void DropOnAFolderCopiesWithCtrlMovesWithoutAndIsRefusedOnItsOwnFolder()
         {
             string mdb = NewMdb("c.mdb", "Bernard", "Durand", "Martin");
