@@ -946,6 +946,9 @@ namespace WEBCONTACT
                     if (lstFicheretenue.Items.Count >= 1)
                     {
                         obj = this.m;
+                        // The search starts at the top of this list, as the main window's does when its list changes.
+                        frmRechRapid.j = 0;
+                        frmRechRapid.k = 0;
                         frmRecherche = new WEBCONTACT.frmRechRapid(ref lstFicheretenue, obj);
                         frmRecherche.Show();
                     }
@@ -1027,6 +1030,9 @@ namespace WEBCONTACT
                     if (lstFicheretire.Items.Count >= 1)
                     {
                         obj = this.m;
+                        // The search starts at the top of this list, as the main window's does when its list changes.
+                        frmRechRapid.j = 0;
+                        frmRechRapid.k = 0;
                         frmRecherche = new WEBCONTACT.frmRechRapid(ref lstFicheretire, obj);
                         frmRecherche.Show();
                     }

@@ -318,7 +318,7 @@ namespace WebContact.Tests
                             Ui.Click(d, "cmdDetailsRetenu_Click");
                         Assert.Equal("Lyon", town);
                         row(kept, "Beta").Selected = false;
-                        frmRechRapid.j = frmRechRapid.k = 0;                     // the quick search's cursors, as a new program has them
+                        frmRechRapid.j = 10;                     // left by a search that ended low in a longer list: each list is searched from its top
                         Ui.Click(d, "cmdRechercherRetenu_Click");
                         frmRechRapid q = Application.OpenForms.OfType<frmRechRapid>().Single();
                         Pick(Field<ComboBox>(q, "cmbchamp"), "Ville");
@@ -326,6 +326,13 @@ namespace WebContact.Tests
                         Ui.Click(q, "btn_suivt_Click");
                         q.Close();
                         Assert.Equal(new[] { "Beta" }, Selected(kept));
+                        Ui.Click(d, "cmdRechRetire_Click");
+                        q = Application.OpenForms.OfType<frmRechRapid>().Single();
+                        Pick(Field<ComboBox>(q, "cmbchamp"), "Nom");
+                        Field<TextBox>(q, "txtrecher").Text = "alpha";
+                        Ui.Click(q, "btn_suivt_Click");
+                        q.Close();
+                        Assert.Equal(new[] { "alpha" }, Selected(removed));
 
                         // Deleted from the folder itself; the kept list is exported through Doublon.
                         using (Ui.AnswerMessages(DialogResult.Yes))
