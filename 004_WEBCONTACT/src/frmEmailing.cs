@@ -1269,13 +1269,13 @@ namespace WEBCONTACT
         /// </summary>
         private void EnvoyerEmail(string nomDest, string adressDest, string obj_msg, string corp_msg)
         {
-            RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(this.cheminCle, false);
-            // A missing value yields an empty string, which splits into a single field, so reading
-            // fields 1 and 2 then throws inside the try below.
-            string str1 = registryKey.GetValue("infoConfig", "").ToString();
-            registryKey.Close();
             try
             {
+                RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(this.cheminCle, false);
+                // A missing key throws here, and a missing value yields an empty string, which splits
+                // into a single field, so reading fields 1 and 2 then throws: both inside this try.
+                string str1 = registryKey.GetValue("infoConfig", "").ToString();
+                registryKey.Close();
                 mail = new MailMessage();
                 string str2 = str1;
                 char[] chArray = new char[1] { '%' };
@@ -1393,7 +1393,8 @@ namespace WEBCONTACT
                 return;
             }
 
-            this.smtp.SendAsyncCancel();
+            // Mono throws when no send is pending (the first one failed to start); .NET does nothing then.
+            try { this.smtp.SendAsyncCancel(); } catch (InvalidOperationException) { }
 
         }
 

@@ -524,6 +524,10 @@ namespace WEBCONTACT
         {
             l = 1;
             nbpiece = 0;
+            // Mono's preview leaves its print controller on the document, so the next Print would
+            // print nothing: each job starts from the standard one.
+            if (Type.GetType("Mono.Runtime") != null)
+                BeginInvoke(new MethodInvoker(delegate { this.printDocument1.PrintController = new System.Drawing.Printing.StandardPrintController(); }));
         }
         /// <summary>
         /// Menu duplicate of tool_enrg_Click, also reachable with Ctrl+S.

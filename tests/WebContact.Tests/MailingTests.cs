@@ -273,6 +273,14 @@ namespace WebContact.Tests
                 ListView list = Ui.Get<ListView>(f, "list_journal");
                 Assert.Single(list.Items);
                 Item(f, "tool_enrg").PerformClick();
+                // Aperçu, then Imprimer: the print is written by the PDF printer (README, "Print").
+                string[] before = PrintTests.Pdfs();
+                using (Answer(d => d is PrintPreviewDialog, d => { Ui.PumpUntil(() => ((PrintPreviewDialog)d).PrintPreviewControl.Created); Ui.Pump(300); d.Close(); }))
+                    Ui.Click(f, "toolStripButton2_Click");
+                using (Answer(d => d.GetType().Name == "DialogForm", d => ((Button)d.AcceptButton).PerformClick()))
+                    Ui.Click(f, "tool_imp_Click");
+                Assert.True(Ui.PumpUntil(() => PrintTests.Pdfs().Except(before).Any(PrintTests.Complete), 60000), "no PDF written");
+                foreach (string pdf in PrintTests.Pdfs().Except(before)) File.Delete(pdf);
                 f.Close();
             }))
                 Item(main, "journalMaillingFaxToolStripMenuItem").PerformClick();
@@ -323,6 +331,25 @@ namespace WebContact.Tests
                         Assert.Contains("Bonjour&nbsp;<B>Paris</B>", m.Substring(m.IndexOf("\n\n")));
                     }
                 });
+        }
+
+        [Fact]
+        public void EmailingWithoutConfigurationSaysSoAndTheWindowStaysOpen()
+        {
+            Run(() =>
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(@"Software\Pelrolix\webcontact\Config", false);
+                Form1 main = StartWithContacts();
+                bool open = false;
+                using (Ui.Answerer msg = Ui.AnswerMessages(DialogResult.OK))
+                using (Answer(f => f is frmprgr_emailing, f => Ui.Get<Button>(f, "btn_annuler").PerformClick()))
+                {
+                    Emailing(main, f => open = f.Visible);
+                    Assert.Single(msg.Seen);
+                }
+                Assert.True(open);
+                Ui.CloseMain(main);
+            });
         }
 
         [Fact]

@@ -161,8 +161,7 @@ namespace WebContact.Tests
         [Fact]
         public void PrintingTheListWritesItsPagesToThePdfPrinter()
         {
-            string pdfDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-            Func<string[]> pdfs = () => Directory.Exists(pdfDir) ? Directory.GetFiles(pdfDir, "*.pdf") : new string[0];
+            Func<string[]> pdfs = Pdfs;
             string[] before = pdfs();
             List<string> written = new List<string>();
             try
@@ -195,7 +194,14 @@ namespace WebContact.Tests
             }
         }
 
-        static bool Complete(string pdf)
+        /// <summary>The PDF files of the CUPS PDF printer (~/PDF).</summary>
+        internal static string[] Pdfs()
+        {
+            string pdfDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            return Directory.Exists(pdfDir) ? Directory.GetFiles(pdfDir, "*.pdf") : new string[0];
+        }
+
+        internal static bool Complete(string pdf)
         {
             try { return File.ReadAllText(pdf).TrimEnd().EndsWith("%%EOF"); }
             catch (IOException) { return false; }
