@@ -733,7 +733,9 @@ using JaltaTo.Properties;
 				else
 				{
 					frmRedirection f = new frmRedirection();
-					f.ShowDialog();
+					// Mono: Application.Exit called inside a modal loop leaves Application.Run waiting for
+					// ever, so the window, whose every action ends the program, is shown modeless.
+					f.Show(this);
                 }
 			}
 			else

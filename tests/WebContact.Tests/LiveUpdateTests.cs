@@ -73,10 +73,10 @@ namespace WebContact.Tests
 
         /// <summary>
         /// Runs JaltaTo's Form1 as its Program does (the update file xmlupdatefile.xml), on the temporary folder, with
-        /// the product's registry version (none: JaltaTo's default 01.00.00) and licence key; its questions are answered
-        /// Yes, frmRedirection is closed. Returns the messages' texts and forms' names seen, then the version stored.
+        /// the product's registry version (none: JaltaTo's default 01.00.00) and licence key (untilEnd: as Program runs it, until
+        /// it ends); its questions are answered Yes, frmRedirection's Quitter is pressed. Returns the messages' texts and forms' names seen, then the version stored.
         /// </summary>
-        List<string> Jalta(string type, string show, string version, string key = null, string product = "Webcontact")
+        List<string> Jalta(string type, string show, string version, string key = null, string product = "Webcontact", bool untilEnd = false)
         {
             List<string> seen = null;
             string root = @"Software\Pelrolix\" + product;
@@ -88,11 +88,14 @@ namespace WebContact.Tests
                 JaltaTo.Form1 f = new JaltaTo.Form1(product, folder, "xmlupdatefile.xml", type, show);
                 bool done = false;
                 f.Shown += (s, e) => done = true;     // after Form1_Shown, which does the whole update
-                using (Ui.Answerer a = Ui.Answer(x => Ui.IsMessageBox(x) || x is JaltaTo.frmRedirection,
-                                                 x => x.DialogResult = Ui.IsMessageBox(x) ? DialogResult.Yes : DialogResult.Cancel))
+                using (Ui.Answerer a = Ui.Answer(x => Ui.IsMessageBox(x) || x is JaltaTo.frmRedirection, x =>
                 {
-                    f.Show();
-                    Assert.True(Ui.PumpUntil(() => done, 60000));
+                    if (Ui.IsMessageBox(x)) x.DialogResult = DialogResult.Yes;
+                    else Ui.Get<Button>(x, "btnAnnuler").PerformClick();
+                }))
+                {
+                    if (untilEnd) Application.Run(f);     // returns once JaltaTo ends
+                    else { f.Show(); Assert.True(Ui.PumpUntil(() => done, 60000)); }
                     seen = a.Seen;
                 }
                 if (!f.IsDisposed) f.Close();
@@ -133,7 +136,7 @@ namespace WebContact.Tests
         public void CommercialUpdateIsRefusedByTheLicenceServer()
         {
             // a made-up key: the licence server is asked, and finds no purchase
-            List<string> seen = Jalta("COMM", "SHOW", null, "TEST-0000-0000");
+            List<string> seen = Jalta("COMM", "SHOW", null, "TEST-0000-0000", untilEnd: true);
 
             Assert.Equal(new[] { Res.GetString("msgaskupdate"), "frmRedirection", "version 01.00.00 01/01/09" }, seen);
             Assert.Empty(Directory.GetFiles(folder));
