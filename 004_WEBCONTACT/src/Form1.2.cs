@@ -733,6 +733,8 @@ namespace WEBCONTACT
                         GetRightDefaultFile();
                         fichier_mdb4[0] = _fichier_mdb;
                         fichier_mdb4[1] = _fichier_mdb;
+                        // The default file is listed once, first.
+                        foreach (string[] f in new[] { fichier_mdb1, fichier_mdb2, fichier_mdb3 }) if (_fichier_mdb.Equals(f[0])) f[0] = f[1] = "";
                     }
                 }
                 else

@@ -620,16 +620,19 @@ namespace WEBCONTACT
         {
             frmConnex.Close();
             navig_pelrolix.Stop();
-            // The recent files (index 1 of fichier_mdb1..4, put in order by ListeFichier) are saved
-            // where Form1_Load reads them back for the Fichier menu.
+            // The recent files are saved where Form1_Load reads them back for the Fichier menu, newest
+            // in chemin_mdb4, each once: the current file, the slots Nouveau and Ouvrir filled since the
+            // start (the empty ones from 4 down, so the lowest is the newest), then those read at the start.
             try
             {
-                ListeFichier();
+                string[][] slots = { fichier_mdb1, fichier_mdb2, fichier_mdb3, fichier_mdb4 };
+                List<string> recents = new List<string> { _fichier_mdb };
+                for (int s = 0; s < 4; s++) recents.Add(string.IsNullOrEmpty(slots[s][0]) ? slots[s][1] : "");
+                for (int s = 3; s >= 0; s--) recents.Add(slots[s][0]);
+                recents.RemoveAll(string.IsNullOrEmpty);
+                for (int s = recents.Count - 1; s > 0; s--) if (recents.IndexOf(recents[s]) < s) recents.RemoveAt(s);
                 Microsoft.Win32.RegistryKey oKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(cheminfichemdb);
-                oKey.SetValue("chemin_mdb1", fichier_mdb1[1]);
-                oKey.SetValue("chemin_mdb2", fichier_mdb2[1]);
-                oKey.SetValue("chemin_mdb3", fichier_mdb3[1]);
-                oKey.SetValue("chemin_mdb4", fichier_mdb4[1]);
+                for (int s = 0; s < 4; s++) oKey.SetValue("chemin_mdb" + (4 - s), s < recents.Count ? recents[s] : "");
                 oKey.Close();
             }
             catch (Exception) { }

@@ -139,12 +139,12 @@ namespace WebContact.Tests
         }
 
         [Fact]
-        public void RecentFileOfTheMenuOpensAndTheListIsSavedAtClose()
+        public void RecentFileOfTheMenuOpensAndTheListIsSavedAtCloseNewestFirstEachOnce()
         {
-            string a = NewMdb("a.mdb"), b = NewMdb("b.mdb", "Durand");
+            string b = NewMdb("b.mdb", "Durand"), c = Path.Combine(dir, "c.mdb");
             Ui.Run(() =>
             {
-                Form1 main = Start(a, null, b);
+                Form1 main = Start(Ui.DefaultMdb, null, b);
                 ToolStripMenuItem mdb2 = Ui.Get<ToolStripMenuItem>(main, "mdb2");
                 Assert.Equal("b.mdb", mdb2.Text);
                 mdb2.PerformClick();
@@ -152,10 +152,16 @@ namespace WebContact.Tests
                 Assert.Equal("Fichier mdb courant : b.mdb", main.fichier_mdb.Text);
                 Assert.Contains("Clients", Folders(main));
                 Assert.True(mdb2.Checked);
+                using (Choose(Ui.Get<SaveFileDialog>(main, "saveFileDialog1"), c))
+                    Ui.Click(main, "nouveauToolStripMenuItem_Click");
                 Ui.CloseMain(main);
                 using (RegistryKey k = Registry.CurrentUser.OpenSubKey(@"Software\Pelrolix\webcontact\Fichiermdb"))
-                    Assert.Equal(new object[] { a, b }, new[] { k.GetValue("chemin_mdb3"), k.GetValue("chemin_mdb4") });
-                Assert.False(File.Exists(b));
+                    Assert.Equal(new object[] { "", Ui.DefaultMdb, b, c }, new[] { 1, 2, 3, 4 }.Select(i => k.GetValue("chemin_mdb" + i)));
+                Assert.False(File.Exists(c));
+                // At the next start the newest, deleted by the evaluation build, gives way to the default file, listed once.
+                main = Ui.StartMain();
+                Assert.Equal(new[] { "webcontact.mdb", "b.mdb", null, null }, new[] { "mdb1", "mdb2", "mdb3", "mdb4" }.Select(m => Ui.Get<ToolStripMenuItem>(main, m)).Select(m => m == null ? null : m.Text));
+                Ui.CloseMain(main);
             });
         }
 
