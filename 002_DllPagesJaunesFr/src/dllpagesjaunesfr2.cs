@@ -1,7 +1,6 @@
 using System;
-using System.IO;
 using System.Text;
-using System.Text.RegularExpressions;
+using System.IO;
 using Microsoft.Win32;
 using mshtml;
 
@@ -9,9 +8,8 @@ namespace DllPagesJaunesFr
 {
     /// <summary>
     /// Yellow-pages twin of DllPagesBlanches.dllpagesblanches2: reads the listings of a loaded
-    /// results page from its DOM. The class names are those of the yellow-pages markers
-    /// (gVariablesPjfr): the listings sit in #contentMain > "containerMain sc" > OL > LI "shadow
-    /// visitCard" > "visitCardContent", with the name in "titleMain", the address in
+    /// results page from its DOM. The listings sit in #contentMain > "containerMain sc" > OL > LI
+    /// "shadow visitCard" > "visitCardContent", with the name in "titleMain", the address in
     /// "localisationBlock", the phones in "contactBlock", the e-mail in "N5_bloc_parution_mail",
     /// the site in "sitePro" and the activity in "N4_bloc_parution_activites".
     /// </summary>
@@ -23,144 +21,173 @@ namespace DllPagesJaunesFr
         /// to 12 empty, 13 site, 14 activity), rows ended by "\r\n". Stores the page gauge under
         /// HKCU\Software\Pelrolix\PAGESJAUNES. Returns true only if at least one row was written.
         /// </summary>
-        public bool GetDataFromPJHtmlFichier(string strAdrFile, mshtml.HTMLDocument doc)
+        public bool GetDataFromPJHtmlFichier(string strAdrFile, mshtml.HTMLDocument Resultdoc)
         {
             bool bReturn = false;
-            using (StreamWriter SW = new StreamWriter(new FileStream(strAdrFile, FileMode.Create, FileAccess.Write, FileShare.Write)))
+            string[] strFieldValue = new string[15];
+            FileStream FS = new FileStream(strAdrFile, FileMode.Create, FileAccess.Write, FileShare.Write);
+            StreamWriter SW = new StreamWriter(FS);
+
+            if (Resultdoc != null)
             {
-                if (doc == null)
-                    return false;
+                //debut lecture d'une fiche
                 try
                 {
-                    IHTMLElement objOl = Child(Child(doc.getElementById("contentMain"), null, "containerMain sc"), "OL", null);
-                    foreach (IHTMLElement objLi in Children(objOl))
+                    IHTMLElement objElContainerMain = this.getchildByClassname(Resultdoc.getElementById("contentMain"), "containerMain sc");
+                    IHTMLElement objElContentProposition = this.getchildByTagname(objElContainerMain, "OL");
+                    IHTMLElementCollection objeListePropositions = objElContentProposition == null ? null : objElContentProposition.children as IHTMLElementCollection;
+                    if (objeListePropositions != null)
                     {
-                        if (objLi.className == null || !objLi.className.Contains("shadow visitCard"))
-                            continue;
-                        string[] f = { "", "", "", "", "France", "", "", "", "", "", "", "", "", "", "" };
-                        IHTMLElement objCard = Child(objLi, null, "visitCardContent");
-                        IHTMLElement objName = Child(Child(objCard, null, "titleMain"), "A", null);
-                        f[0] = Text(Child(objName, "SPAN", null) ?? objName);
-                        IHTMLElement objData = Child(objCard, null, "dataCard sc");
-                        ReadAddress(Text(Child(Child(objData, null, "localisationBlock"), "P", null)), f);
-                        IHTMLElement objList = Child(Child(Child(objData, null, "contactBlock"), "UL", null), "UL", null);
-                        if (objList != null && objList.id != null && objList.id.Contains("contactList"))
+                        foreach (IHTMLElement objLIPropositionTags in objeListePropositions)
                         {
-                            foreach (IHTMLElement objTel in Children(objList))
-                                if (objTel.tagName == "LI" && (string.IsNullOrEmpty(objTel.className) || objTel.className.Trim().Equals("hideTel", StringComparison.CurrentCultureIgnoreCase)))
-                                    ReadPhone(Text(objTel), Text(Child(objTel, "STRONG", null)), f);
-                        }
-                        f[9] = Text(Child(objData, null, "N5_bloc_parution_mail"));
-                        f[13] = Text(Child(objData, null, "sitePro"));
-                        f[14] = Text(Child(objCard, null, "N4_bloc_parution_activites"));
-                        if (f[0] != "")
-                        {
-                            for (int i = 0; i < f.Length; i++)
-                                f[i] = Regex.Replace(f[i].Replace("#$", " "), @"\s+", " ").Trim();
-                            SW.Write(string.Join("#$", f) + "\r\n");
-                            bReturn = true;
+                            if (string.IsNullOrEmpty(objLIPropositionTags.className) || !objLIPropositionTags.className.Contains("shadow visitCard"))
+                                continue;
+                            for (int i = 0; i < strFieldValue.Length; i++)
+                                strFieldValue[i] = "";
+                            strFieldValue[4] = "France";
+                            IHTMLElement objElVisitCardContent = this.getchildByClassname(objLIPropositionTags, "visitCardContent");
+                            //recuperation du nom de la proposition
+                            IHTMLElement objTitleMainLink = this.getchildByTagname(this.getchildByClassname(objElVisitCardContent, "titleMain"), "A");
+                            IHTMLElement objTitleMainLinkSpan = this.getchildByTagname(objTitleMainLink, "SPAN");
+                            strFieldValue[0] = this.getInnerText(objTitleMainLinkSpan != null ? objTitleMainLinkSpan : objTitleMainLink);
+                            //lecture des coordonnees
+                            IHTMLElement objElDataCard = this.getchildByClassname(objElVisitCardContent, "dataCard sc");
+                            this.LireAdresse(this.getInnerText(this.getchildByTagname(this.getchildByClassname(objElDataCard, "localisationBlock"), "P")), strFieldValue);
+                            IHTMLElement objElContactIList = this.getchildByTagname(this.getchildByTagname(this.getchildByClassname(objElDataCard, "contactBlock"), "UL"), "UL");
+                            if (objElContactIList != null && !string.IsNullOrEmpty(objElContactIList.id) && objElContactIList.id.Contains("contactList"))
+                            {
+                                foreach (IHTMLElement objEltCol in (IHTMLElementCollection)objElContactIList.children)
+                                {
+                                    // Only list items with no class or with exactly "hideTel" are read.
+                                    if (objEltCol.tagName == "LI" && (string.IsNullOrEmpty(objEltCol.className) || objEltCol.className.Trim().Equals("hideTel", StringComparison.CurrentCultureIgnoreCase)))
+                                        this.LireTelephone(this.getInnerText(objEltCol), this.getInnerText(this.getchildByTagname(objEltCol, "STRONG")), strFieldValue);
+                                }
+                            }
+                            strFieldValue[9] = this.getInnerText(this.getchildByClassname(objElDataCard, "N5_bloc_parution_mail"));
+                            strFieldValue[13] = this.getInnerText(this.getchildByClassname(objElDataCard, "sitePro"));
+                            strFieldValue[14] = this.getInnerText(this.getchildByClassname(objElVisitCardContent, "N4_bloc_parution_activites"));
+                            //remplissage
+                            if (strFieldValue[0] != "")
+                            {
+                                SW.Write(string.Join("#$", strFieldValue) + "\r\n");
+                                bReturn = true;
+                            }
                         }
                     }
                 }
                 catch (Exception)
                 { }
-                ReadGauge(doc);
+                //Fin lecture d'une fiche
+
+                this.LireJauge(Resultdoc);
             }
+
+            SW.Close();
+            FS.Close();
             return bReturn;
         }
 
         /// <summary>
-        /// Address lines: the first token of five digits of the last line is the postcode, what
-        /// follows it the city, the lines and text before it the street.
+        /// Address lines: the first token of five digits of the last line is the postcode, the
+        /// tokens after it the city, the lines and tokens before it the street (lines joined by ", ").
         /// </summary>
-        private void ReadAddress(string strText, string[] f)
+        private void LireAdresse(string strAdresse, string[] strFieldValue)
         {
-            string[] lines = strText.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
-            if (lines.Length == 0)
+            string[] strArrayLines = strAdresse.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            if (strArrayLines.Length == 0)
                 return;
-            string strLast = lines[lines.Length - 1];
-            Match m = Regex.Match(strLast, @"(?<!\S)\d{5}(?!\S)");
-            if (m.Success)
+            string strRue = "";
+            bool bcp = false;
+            foreach (string strMot in strArrayLines[strArrayLines.Length - 1].Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                f[2] = m.Value;
-                f[3] = strLast.Substring(m.Index + m.Length).Trim();
-                lines[lines.Length - 1] = strLast.Substring(0, m.Index).Trim();
+                if (!bcp && strMot.Length == 5 && this.IsNumericValue(strMot))
+                {
+                    strFieldValue[2] = strMot;
+                    bcp = true;
+                }
+                else if (bcp)
+                    strFieldValue[3] = (strFieldValue[3] + " " + strMot).Trim();
+                else
+                    strRue = (strRue + " " + strMot).Trim();
             }
-            f[1] = string.Join(", ", Array.FindAll(lines, s => s.Trim() != ""));
+            strArrayLines[strArrayLines.Length - 1] = strRue;
+            strFieldValue[1] = string.Join(", ", strArrayLines).Trim(',', ' ');
         }
 
         /// <summary>
-        /// One entry of the contact list: its label tells fax, mobile or phone; the number is
-        /// its strong element, else the text after ':'. Dots are removed.
+        /// One entry of the contact list: its text tells fax, mobile or phone; the number is its
+        /// strong element, else the text after ':'. Dots are removed.
         /// </summary>
-        private void ReadPhone(string strLabel, string strNumber, string[] f)
+        private void LireTelephone(string strLibelle, string strNumero, string[] strFieldValue)
         {
-            if (strNumber == "")
-                strNumber = strLabel.Substring(strLabel.IndexOf(':') + 1);
-            strNumber = strNumber.Replace(".", "").Trim();
-            strLabel = strLabel.ToLower();
-            if (strLabel.Contains("fax"))
+            if (strNumero == "")
+                strNumero = strLibelle.Substring(strLibelle.IndexOf(':') + 1);
+            strNumero = strNumero.Replace(".", "").Trim();
+            strLibelle = strLibelle.ToLower();
+            if (strLibelle.Contains("fax"))
             {
-                if (f[8] == "") f[8] = strNumber;
+                if (strFieldValue[8] == "") strFieldValue[8] = strNumero;
             }
-            else if (strLabel.Contains("mobile"))
+            else if (strLibelle.Contains("mobile"))
             {
-                if (f[7] == "") f[7] = strNumber;
-                else if (f[6] == "") f[6] = strNumber;
+                if (strFieldValue[7] == "") strFieldValue[7] = strNumero;
+                else if (strFieldValue[6] == "") strFieldValue[6] = strNumero;
             }
-            else if (f[5] == "") f[5] = strNumber;
-            else if (f[6] == "") f[6] = strNumber;
+            else if (strFieldValue[5] == "") strFieldValue[5] = strNumero;
+            else if (strFieldValue[6] == "") strFieldValue[6] = strNumero;
         }
 
         /// <summary>
         /// Reads the first UL "blockGauge sc": the span "gaugeOn" gives the current page, the
         /// last link of the other items the last page, the link of the item "linkNext" the next
-        /// page address (data-pjlb {"url":"#Base64 path"} after "http://" and the document's
-        /// domain, else its href). The three values are stored, empty when the page lacks them.
+        /// page address. The three values are stored, empty when the page lacks them.
         /// </summary>
-        private void ReadGauge(mshtml.HTMLDocument doc)
+        private void LireJauge(mshtml.HTMLDocument Resultdoc)
         {
-            string strCurrent = "", strLast = "", strNext = "";
+            string strCurrentPage = "", strLastPage = "", strNextPageAdress = "";
             try
             {
-                foreach (IHTMLElement objUl in doc.getElementsByTagName("UL"))
+                foreach (IHTMLElement objElementul in Resultdoc.getElementsByTagName("UL"))
                 {
-                    if (!"blockGauge sc".Equals(objUl.className, StringComparison.CurrentCultureIgnoreCase))
+                    if (!"blockGauge sc".Equals(objElementul.className, StringComparison.CurrentCultureIgnoreCase))
                         continue;
-                    foreach (IHTMLElement objLi in Children(objUl))
-                        foreach (IHTMLElement objElt in Children(objLi))
+                    foreach (IHTMLElement objLiElt in (IHTMLElementCollection)objElementul.children)
+                        foreach (IHTMLElement objLink in (IHTMLElementCollection)objLiElt.children)
                         {
-                            if ("linkNext".Equals(objLi.className, StringComparison.CurrentCultureIgnoreCase))
+                            if ("linkNext".Equals(objLiElt.className, StringComparison.CurrentCultureIgnoreCase))
                             {
-                                if (objElt.tagName == "A")
-                                    strNext = NextAddress(doc, objElt);
+                                if (objLink.tagName == "A")
+                                    strNextPageAdress = this.GetPagesJaunesProParameters(Resultdoc.domain, objLink);
                             }
-                            else if (objElt.tagName == "SPAN" && "gaugeOn".Equals(objElt.className, StringComparison.CurrentCultureIgnoreCase))
-                                strCurrent = Text(objElt);
-                            else if (objElt.tagName == "A")
-                                strLast = Text(objElt);
+                            else if (objLink.tagName == "SPAN" && "gaugeOn".Equals(objLink.className, StringComparison.CurrentCultureIgnoreCase))
+                                strCurrentPage = this.getInnerText(objLink);
+                            else if (objLink.tagName == "A")
+                                strLastPage = this.getInnerText(objLink);
                         }
                     break;
                 }
             }
             catch (Exception)
             { }
-            SetValue("CurrentPageNumber", strCurrent);
-            SetValue("LastPageNumber", strLast);
-            SetValue("NextPageAdress", strNext);
+            this.EcrireRegistre("CurrentPageNumber", strCurrentPage);
+            this.EcrireRegistre("LastPageNumber", strLastPage);
+            this.EcrireRegistre("NextPageAdress", strNextPageAdress);
         }
 
-        private string NextAddress(mshtml.HTMLDocument doc, IHTMLElement objLink)
+        /// <summary>
+        /// The next page address: the Base64 path of data-pjlb {"url":"#..."} after "http://" and
+        /// the domain, else the link's href.
+        /// </summary>
+        private String GetPagesJaunesProParameters(string domaineName, IHTMLElement objLink)
         {
-            const string marker = "{\"url\":\"#";
-            string strRef = Convert.ToString(objLink.getAttribute("data-pjlb", 0));
-            int idxStart = strRef.IndexOf(marker, StringComparison.CurrentCultureIgnoreCase);
-            int idxEnd = idxStart == -1 ? -1 : strRef.IndexOf("\"}", idxStart);
-            if (idxEnd != -1)
+            string strRefAdd = Convert.ToString(objLink.getAttribute("data-pjlb", 0));
+            int idxStart = strRefAdd.IndexOf("{\"url\":\"#", StringComparison.CurrentCultureIgnoreCase);
+            int ixdEnd = idxStart == -1 ? -1 : strRefAdd.IndexOf("\"}", idxStart);
+            if (ixdEnd != -1)
             {
                 try
                 {
-                    return "http://" + doc.domain + Encoding.UTF8.GetString(Convert.FromBase64String(strRef.Substring(idxStart + marker.Length, idxEnd - idxStart - marker.Length)));
+                    return "http://" + domaineName + Encoding.UTF8.GetString(Convert.FromBase64String(strRefAdd.Substring(idxStart + "{\"url\":\"#".Length, ixdEnd - idxStart - "{\"url\":\"#".Length)));
                 }
                 catch (FormatException)
                 { }
@@ -168,7 +195,7 @@ namespace DllPagesJaunesFr
             return Convert.ToString(objLink.getAttribute("href", 0));
         }
 
-        private void SetValue(string strName, string strValue)
+        private void EcrireRegistre(string strName, string strValue)
         {
             RegistryKey myKey = Registry.CurrentUser.CreateSubKey("Software\\Pelrolix\\PAGESJAUNES\\" + strName);
             if (myKey != null)
@@ -179,27 +206,47 @@ namespace DllPagesJaunesFr
         }
 
         /// <summary>
-        /// The first direct child of eltParent with this tag name (upper case), or with exactly
-        /// this class (ignoring case); null when there is none or eltParent is null.
+        /// Returns the first direct child whose tag name matches, ignoring case, or null (also for
+        /// a null parent).
         /// </summary>
-        private IHTMLElement Child(IHTMLElement eltParent, string strTag, string strClass)
+        private IHTMLElement getchildByTagname(IHTMLElement eltParent, string tagvalue)
         {
-            foreach (IHTMLElement objElt in Children(eltParent))
-            {
-                if (strTag != null ? objElt.tagName == strTag : strClass.Equals((objElt.className ?? "").Trim(), StringComparison.CurrentCultureIgnoreCase))
-                    return objElt;
-            }
+            IHTMLElementCollection objeltcoll = eltParent == null ? null : eltParent.children as IHTMLElementCollection;
+            if (objeltcoll != null)
+                foreach (IHTMLElement objelt in objeltcoll)
+                    if (!string.IsNullOrEmpty(objelt.tagName) && objelt.tagName.Equals(tagvalue, StringComparison.CurrentCultureIgnoreCase))
+                        return objelt;
             return null;
         }
 
-        private System.Collections.IEnumerable Children(IHTMLElement eltParent)
+        /// <summary>
+        /// Returns the first direct child whose whole class string equals the value, ignoring case,
+        /// or null (also for a null parent).
+        /// </summary>
+        private IHTMLElement getchildByClassname(IHTMLElement eltParent, string classnamevalue)
         {
-            return (eltParent == null ? null : eltParent.children as IHTMLElementCollection) ?? (System.Collections.IEnumerable)new IHTMLElement[0];
+            IHTMLElementCollection objeltcoll = eltParent == null ? null : eltParent.children as IHTMLElementCollection;
+            if (objeltcoll != null)
+                foreach (IHTMLElement objelt in objeltcoll)
+                    if (!string.IsNullOrEmpty(objelt.className) && objelt.className.Trim().Equals(classnamevalue, StringComparison.CurrentCultureIgnoreCase))
+                        return objelt;
+            return null;
         }
 
-        private string Text(IHTMLElement objElt)
+        private string getInnerText(IHTMLElement objelt)
         {
-            return objElt == null ? "" : (objElt.innerText ?? "").Trim();
+            return objelt == null || objelt.innerText == null ? "" : objelt.innerText.Trim();
+        }
+
+        /// <summary>
+        /// True only when every character is an ASCII digit.
+        /// </summary>
+        private bool IsNumericValue(string Strvalue)
+        {
+            foreach (char c in Strvalue)
+                if (c < '0' || c > '9')
+                    return false;
+            return Strvalue != "";
         }
     }
 }
