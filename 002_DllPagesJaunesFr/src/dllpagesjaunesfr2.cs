@@ -8,10 +8,7 @@ namespace DllPagesJaunesFr
 {
     /// <summary>
     /// Yellow-pages twin of DllPagesBlanches.dllpagesblanches2: reads the listings of a loaded
-    /// results page from its DOM. The listings sit in #contentMain > "containerMain sc" > OL > LI
-    /// "shadow visitCard" > "visitCardContent", with the name in "titleMain", the address in
-    /// "localisationBlock", the phones in "contactBlock", the e-mail in "N5_bloc_parution_mail",
-    /// the site in "sitePro" and the activity in "N4_bloc_parution_activites".
+    /// results page from its DOM.
     /// </summary>
     public class dllpagesjaunesfr2
     {
@@ -175,8 +172,7 @@ namespace DllPagesJaunesFr
         }
 
         /// <summary>
-        /// The next page address: the Base64 path of data-pjlb {"url":"#..."} after "http://" and
-        /// the domain, else the link's href.
+        /// The Base64 path of data-pjlb {"url":"#..."} after "http://" and the domain, else the href.
         /// </summary>
         private String GetPagesJaunesProParameters(string domaineName, IHTMLElement objLink)
         {
@@ -206,8 +202,7 @@ namespace DllPagesJaunesFr
         }
 
         /// <summary>
-        /// Returns the first direct child whose tag name matches, ignoring case, or null (also for
-        /// a null parent).
+        /// Returns the first direct child whose tag name matches, ignoring case, or null.
         /// </summary>
         private IHTMLElement getchildByTagname(IHTMLElement eltParent, string tagvalue)
         {
@@ -220,8 +215,7 @@ namespace DllPagesJaunesFr
         }
 
         /// <summary>
-        /// Returns the first direct child whose whole class string equals the value, ignoring case,
-        /// or null (also for a null parent).
+        /// Returns the first direct child whose whole class string equals the value, ignoring case, or null.
         /// </summary>
         private IHTMLElement getchildByClassname(IHTMLElement eltParent, string classnamevalue)
         {
@@ -238,9 +232,6 @@ namespace DllPagesJaunesFr
             return objelt == null || objelt.innerText == null ? "" : objelt.innerText.Trim();
         }
 
-        /// <summary>
-        /// True only when every character is an ASCII digit.
-        /// </summary>
         private bool IsNumericValue(string Strvalue)
         {
             foreach (char c in Strvalue)

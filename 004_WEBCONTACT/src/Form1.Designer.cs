@@ -256,6 +256,8 @@ namespace WEBCONTACT
             navig_pelrolix.Navigating += navig_pelrolix_Navigating;
             navig_pelrolix.DocumentCompleted += navig_pelrolix_DocumentCompleted;
             navig_pelrolix.Navigated += navig_pelrolix_Navigated;
+            navig_pelrolix.CanGoBackChanged += navig_pelrolix_CanGoBackChanged;
+            navig_pelrolix.CanGoForwardChanged += navig_pelrolix_CanGoForwardChanged;
             // 
             // listView1
             // 

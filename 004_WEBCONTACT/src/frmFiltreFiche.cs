@@ -64,11 +64,9 @@ namespace WEBCONTACT
                 for (int i = 0; i < mesTables.Rows.Count; i++)
                 {
                     // ItemArray[2] is TABLE_NAME. The INTERNAL, Filtre and Doublon tables are not
-                    // contact folders to filter, and a name with a bracket cannot be put between
-                    // brackets in the SQL.
+                    // contact folders to filter.
                     string nom = mesTables.Rows[i].ItemArray[2].ToString();
-                    if (!nom.Equals("INTERNAL") && !nom.Equals("Filtre") && !nom.Equals("Doublon")
-                        && nom.IndexOfAny(new[] { '[', ']' }) < 0)
+                    if (!nom.Equals("INTERNAL") && !nom.Equals("Filtre") && !nom.Equals("Doublon"))
                     {
                         this.cmbDossier.Items.Add(nom);
                     }

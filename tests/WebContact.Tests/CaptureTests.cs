@@ -1,4 +1,4 @@
-// Capture of the directory sites' listings (issue 5): Form1's own handlers, the stand-in browser and
+// Capture of the directory sites' listings: Form1's own handlers, the stand-in browser and
 // the site stand-in stubs/servers/server.py, started on a free loopback port and used as the proxy;
 // and the yellow-pages DOM parser on a page with a next-page link.
 using System;

@@ -1,4 +1,4 @@
-// Issue 4: contact files, folders and contacts, run from the main window through its own handlers, each test on a
+// Contact files, folders and contacts, run from the main window through its own handlers, each test on a
 // contact file of its own (a temporary folder) that the registry names as the current one.
 using System;
 using System.Collections.Generic;
@@ -15,7 +15,7 @@ namespace WebContact.Tests
 {
     public class ContactFilesFoldersTests : IDisposable
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "wc-issue4-" + Guid.NewGuid().ToString("N"));
+        readonly string dir = Path.Combine(Path.GetTempPath(), "wc-" + Guid.NewGuid().ToString("N"));
 
         public ContactFilesFoldersTests() { Directory.CreateDirectory(dir); }
 
@@ -256,7 +256,7 @@ namespace WebContact.Tests
             {
                 Form1 main = Start(mdb, "Clients");
                 string[] shown = null;
-                using (Ui.Answer(f => f is frmpropriete, f => { frmpropriete p = (frmpropriete)f; shown = new[] { p.lblfichier_princip.Text, p.lblchemin1.Text + p.lblchemin2.Text, p.lblnom_fiche.Text, p.lblnb_fiche.Text }; f.Close(); }))
+                using (Ui.Answer(f => f is frmpropriete, f => { frmpropriete p = (frmpropriete)f; shown = new[] { p.lblfichier_princip.Text, p.lblchemin1.Text + (p.lblchemin2.Visible ? p.lblchemin2.Text : ""), p.lblnom_fiche.Text, p.lblnb_fiche.Text }; f.Close(); }))
                     Ui.Click(main, "propriétésDossiers_Click");
                 Assert.Equal(new[] { "c.mdb", dir, "Clients", "2" }, shown);
                 Ui.CloseMain(main);

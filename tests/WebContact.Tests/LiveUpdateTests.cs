@@ -1,4 +1,4 @@
-// The live update (issue 10): JaltaTo's Form1 as its Program creates it, updating a temporary folder from the
+// The live update: JaltaTo's Form1 as its Program creates it, updating a temporary folder from the
 // update and licence servers' stand-in stubs/servers/server.py (started on a free loopback port, used as the
 // proxy); and Webcontact's Aide > Mise à jour, which starts JaltaTo from the program's folder.
 using System;

@@ -1,4 +1,4 @@
-// Issue 8: the mailing fax (CSV and journal), the journal of the mailing fax, and the e-mailing.
+// The mailing fax (CSV and journal), the journal of the mailing fax, and the e-mailing.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

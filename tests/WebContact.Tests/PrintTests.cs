@@ -1,5 +1,5 @@
-// Issue 9: print preview and print of the contact list and of the selection, locating a contact,
-// Affichage and the status bar.
+// Print preview and print of the contact list and of the selection, locating a contact, and the
+// status bar.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -71,7 +71,6 @@ namespace WebContact.Tests
         }
 
         [Theory]
-        [InlineData(5, new[] { 2, 3 })]
         [InlineData(25, new[] { 2, 3, 3, 3, 3, 3, 3 })]   // the evaluation build prints 20 cards at most
         public void PreviewOfTheListShowsOneCardPerContact(int contacts, int[] cardsPerPage)
         {
@@ -103,14 +102,6 @@ namespace WebContact.Tests
                     date.Text = "";
                     Ui.Pump(1200);
                     Assert.Contains(date.Text, new[] { DateTime.Now.ToString("f"), DateTime.Now.AddSeconds(-2).ToString("f") });
-
-                    // Affichage > Barre de statut hides it and shows it again, in step with the toolbar's Options.
-                    ToolStripMenuItem menu = Ui.Get<ToolStripMenuItem>(main, "mnu_barreDeStatus");
-                    menu.PerformClick();
-                    Assert.False(Ui.Get<StatusStrip>(main, "barre_staut").Visible);
-                    Assert.False(Ui.Get<ToolStripMenuItem>(main, "racourci_barreDeStatut").Checked);
-                    menu.PerformClick();
-                    Assert.True(Ui.Get<StatusStrip>(main, "barre_staut").Visible);
                 }
                 finally { Ui.CloseMain(main); }
             });

@@ -1,4 +1,4 @@
-// Issue 6: the Recherche menu — quick search, advanced search, filter and de-duplication.
+// The Recherche menu — quick search, advanced search, filter and de-duplication.
 using System;
 using System.Collections.Generic;
 using System.IO;

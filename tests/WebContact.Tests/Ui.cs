@@ -75,11 +75,6 @@ namespace WebContact.Tests
             throw new MissingFieldException(target.GetType().Name, field);
         }
 
-        public static void Set(object target, string field, object value)
-        {
-            target.GetType().GetField(field, All).SetValue(target, value);
-        }
-
         /// <summary>Lets the message loop run for a while (timers, posted messages, page loads).</summary>
         public static void Pump(int milliseconds)
         {
