@@ -21,54 +21,41 @@ namespace DllPagesJaunesFr
         public bool GetDataFromPJHtmlFichier(string strAdrFile, mshtml.HTMLDocument Resultdoc)
         {
             bool bReturn = false;
-            string[] strFieldValue = new string[15];
-            FileStream FS = new FileStream(strAdrFile, FileMode.Create, FileAccess.Write, FileShare.Write);
-            StreamWriter SW = new StreamWriter(FS);
+            StreamWriter SW = new StreamWriter(new FileStream(strAdrFile, FileMode.Create, FileAccess.Write, FileShare.Write));
 
             if (Resultdoc != null)
             {
                 //debut lecture d'une fiche
                 try
                 {
-                    IHTMLElement objElContainerMain = this.getchildByClassname(Resultdoc.getElementById("contentMain"), "containerMain sc");
-                    IHTMLElement objElContentProposition = this.getchildByTagname(objElContainerMain, "OL");
-                    IHTMLElementCollection objeListePropositions = objElContentProposition == null ? null : objElContentProposition.children as IHTMLElementCollection;
-                    if (objeListePropositions != null)
+                    IHTMLElement objElContentProposition = getchildByTagname(getchildByClassname(Resultdoc.getElementById("contentMain"), "containerMain sc"), "OL");
+                    // No list of listings throws here: no row is written.
+                    foreach (IHTMLElement objLIPropositionTags in (IHTMLElementCollection)objElContentProposition.children)
                     {
-                        foreach (IHTMLElement objLIPropositionTags in objeListePropositions)
+                        if (string.IsNullOrEmpty(objLIPropositionTags.className) || !objLIPropositionTags.className.Contains("shadow visitCard"))
+                            continue;
+                        string[] strFieldValue = { "", "", "", "", "France", "", "", "", "", "", "", "", "", "", "" };
+                        IHTMLElement objElVisitCardContent = getchildByClassname(objLIPropositionTags, "visitCardContent");
+                        //recuperation du nom de la proposition
+                        IHTMLElement objTitleMainLink = getchildByTagname(getchildByClassname(objElVisitCardContent, "titleMain"), "A");
+                        IHTMLElement objTitleMainLinkSpan = getchildByTagname(objTitleMainLink, "SPAN");
+                        strFieldValue[0] = getInnerText(objTitleMainLinkSpan != null ? objTitleMainLinkSpan : objTitleMainLink);
+                        //lecture des coordonnees
+                        IHTMLElement objElDataCard = getchildByClassname(objElVisitCardContent, "dataCard sc");
+                        LireAdresse(getInnerText(getchildByTagname(getchildByClassname(objElDataCard, "localisationBlock"), "P")), strFieldValue);
+                        IHTMLElement objElContactIList = getchildByTagname(getchildByTagname(getchildByClassname(objElDataCard, "contactBlock"), "UL"), "UL");
+                        // Only list items with no class or with exactly "hideTel" are read.
+                        if (objElContactIList != null && !string.IsNullOrEmpty(objElContactIList.id) && objElContactIList.id.Contains("contactList"))
+                            foreach (IHTMLElement objEltCol in (IHTMLElementCollection)objElContactIList.children)
+                                if (objEltCol.tagName == "LI" && (string.IsNullOrEmpty(objEltCol.className) || objEltCol.className.Trim().Equals("hideTel", StringComparison.CurrentCultureIgnoreCase)))
+                                    LireTelephone(getInnerText(objEltCol), getInnerText(getchildByTagname(objEltCol, "STRONG")), strFieldValue);
+                        strFieldValue[9] = getInnerText(getchildByClassname(objElDataCard, "N5_bloc_parution_mail"));
+                        strFieldValue[13] = getInnerText(getchildByClassname(objElDataCard, "sitePro"));
+                        strFieldValue[14] = getInnerText(getchildByClassname(objElVisitCardContent, "N4_bloc_parution_activites"));
+                        if (strFieldValue[0] != "")
                         {
-                            if (string.IsNullOrEmpty(objLIPropositionTags.className) || !objLIPropositionTags.className.Contains("shadow visitCard"))
-                                continue;
-                            for (int i = 0; i < strFieldValue.Length; i++)
-                                strFieldValue[i] = "";
-                            strFieldValue[4] = "France";
-                            IHTMLElement objElVisitCardContent = this.getchildByClassname(objLIPropositionTags, "visitCardContent");
-                            //recuperation du nom de la proposition
-                            IHTMLElement objTitleMainLink = this.getchildByTagname(this.getchildByClassname(objElVisitCardContent, "titleMain"), "A");
-                            IHTMLElement objTitleMainLinkSpan = this.getchildByTagname(objTitleMainLink, "SPAN");
-                            strFieldValue[0] = this.getInnerText(objTitleMainLinkSpan != null ? objTitleMainLinkSpan : objTitleMainLink);
-                            //lecture des coordonnees
-                            IHTMLElement objElDataCard = this.getchildByClassname(objElVisitCardContent, "dataCard sc");
-                            this.LireAdresse(this.getInnerText(this.getchildByTagname(this.getchildByClassname(objElDataCard, "localisationBlock"), "P")), strFieldValue);
-                            IHTMLElement objElContactIList = this.getchildByTagname(this.getchildByTagname(this.getchildByClassname(objElDataCard, "contactBlock"), "UL"), "UL");
-                            if (objElContactIList != null && !string.IsNullOrEmpty(objElContactIList.id) && objElContactIList.id.Contains("contactList"))
-                            {
-                                foreach (IHTMLElement objEltCol in (IHTMLElementCollection)objElContactIList.children)
-                                {
-                                    // Only list items with no class or with exactly "hideTel" are read.
-                                    if (objEltCol.tagName == "LI" && (string.IsNullOrEmpty(objEltCol.className) || objEltCol.className.Trim().Equals("hideTel", StringComparison.CurrentCultureIgnoreCase)))
-                                        this.LireTelephone(this.getInnerText(objEltCol), this.getInnerText(this.getchildByTagname(objEltCol, "STRONG")), strFieldValue);
-                                }
-                            }
-                            strFieldValue[9] = this.getInnerText(this.getchildByClassname(objElDataCard, "N5_bloc_parution_mail"));
-                            strFieldValue[13] = this.getInnerText(this.getchildByClassname(objElDataCard, "sitePro"));
-                            strFieldValue[14] = this.getInnerText(this.getchildByClassname(objElVisitCardContent, "N4_bloc_parution_activites"));
-                            //remplissage
-                            if (strFieldValue[0] != "")
-                            {
-                                SW.Write(string.Join("#$", strFieldValue) + "\r\n");
-                                bReturn = true;
-                            }
+                            SW.Write(string.Join("#$", strFieldValue) + "\r\n");
+                            bReturn = true;
                         }
                     }
                 }
@@ -76,18 +63,14 @@ namespace DllPagesJaunesFr
                 { }
                 //Fin lecture d'une fiche
 
-                this.LireJauge(Resultdoc);
+                LireJauge(Resultdoc);
             }
 
             SW.Close();
-            FS.Close();
             return bReturn;
         }
 
-        /// <summary>
-        /// Address lines: the first token of five digits of the last line is the postcode, the
-        /// tokens after it the city, the lines and tokens before it the street (lines joined by ", ").
-        /// </summary>
+        // The first five-digit token of the last line is the postcode, what follows it the city, the rest the street.
         private void LireAdresse(string strAdresse, string[] strFieldValue)
         {
             string[] strArrayLines = strAdresse.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
@@ -97,7 +80,7 @@ namespace DllPagesJaunesFr
             bool bcp = false;
             foreach (string strMot in strArrayLines[strArrayLines.Length - 1].Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                if (!bcp && strMot.Length == 5 && this.IsNumericValue(strMot))
+                if (!bcp && strMot.Length == 5 && IsNumericValue(strMot))
                 {
                     strFieldValue[2] = strMot;
                     bcp = true;
@@ -111,10 +94,7 @@ namespace DllPagesJaunesFr
             strFieldValue[1] = string.Join(", ", strArrayLines).Trim(',', ' ');
         }
 
-        /// <summary>
-        /// One entry of the contact list: its text tells fax, mobile or phone; the number is its
-        /// strong element, else the text after ':'. Dots are removed.
-        /// </summary>
+        // Fax, mobile or phone as the entry's text says; the number is its strong element, else the text after ':'.
         private void LireTelephone(string strLibelle, string strNumero, string[] strFieldValue)
         {
             if (strNumero == "")
@@ -134,11 +114,7 @@ namespace DllPagesJaunesFr
             else if (strFieldValue[6] == "") strFieldValue[6] = strNumero;
         }
 
-        /// <summary>
-        /// Reads the first UL "blockGauge sc": the span "gaugeOn" gives the current page, the
-        /// last link of the other items the last page, the link of the item "linkNext" the next
-        /// page address. The three values are stored, empty when the page lacks them.
-        /// </summary>
+        // The first UL "blockGauge sc": current page ("gaugeOn"), last page, next page address ("linkNext"), stored even when empty.
         private void LireJauge(mshtml.HTMLDocument Resultdoc)
         {
             string strCurrentPage = "", strLastPage = "", strNextPageAdress = "";
@@ -154,40 +130,37 @@ namespace DllPagesJaunesFr
                             if ("linkNext".Equals(objLiElt.className, StringComparison.CurrentCultureIgnoreCase))
                             {
                                 if (objLink.tagName == "A")
-                                    strNextPageAdress = this.GetPagesJaunesProParameters(Resultdoc.domain, objLink);
+                                    strNextPageAdress = GetPagesJaunesProParameters(Resultdoc.domain, objLink);
                             }
                             else if (objLink.tagName == "SPAN" && "gaugeOn".Equals(objLink.className, StringComparison.CurrentCultureIgnoreCase))
-                                strCurrentPage = this.getInnerText(objLink);
+                                strCurrentPage = getInnerText(objLink);
                             else if (objLink.tagName == "A")
-                                strLastPage = this.getInnerText(objLink);
+                                strLastPage = getInnerText(objLink);
                         }
                     break;
                 }
             }
             catch (Exception)
             { }
-            this.EcrireRegistre("CurrentPageNumber", strCurrentPage);
-            this.EcrireRegistre("LastPageNumber", strLastPage);
-            this.EcrireRegistre("NextPageAdress", strNextPageAdress);
+            EcrireRegistre("CurrentPageNumber", strCurrentPage);
+            EcrireRegistre("LastPageNumber", strLastPage);
+            EcrireRegistre("NextPageAdress", strNextPageAdress);
         }
 
-        /// <summary>
-        /// The Base64 path of data-pjlb {"url":"#..."} after "http://" and the domain, else the href.
-        /// </summary>
+        // The Base64 path of data-pjlb {"url":"#..."} after "http://" and the domain, else the href.
         private String GetPagesJaunesProParameters(string domaineName, IHTMLElement objLink)
         {
             string strRefAdd = Convert.ToString(objLink.getAttribute("data-pjlb", 0));
-            int idxStart = strRefAdd.IndexOf("{\"url\":\"#", StringComparison.CurrentCultureIgnoreCase);
+            const string strMarker = "{\"url\":\"#";
+            int idxStart = strRefAdd.IndexOf(strMarker, StringComparison.CurrentCultureIgnoreCase);
             int ixdEnd = idxStart == -1 ? -1 : strRefAdd.IndexOf("\"}", idxStart);
-            if (ixdEnd != -1)
+            try
             {
-                try
-                {
-                    return "http://" + domaineName + Encoding.UTF8.GetString(Convert.FromBase64String(strRefAdd.Substring(idxStart + "{\"url\":\"#".Length, ixdEnd - idxStart - "{\"url\":\"#".Length)));
-                }
-                catch (FormatException)
-                { }
+                if (ixdEnd != -1)
+                    return "http://" + domaineName + Encoding.UTF8.GetString(Convert.FromBase64String(strRefAdd.Substring(idxStart + strMarker.Length, ixdEnd - idxStart - strMarker.Length)));
             }
+            catch (FormatException)
+            { }
             return Convert.ToString(objLink.getAttribute("href", 0));
         }
 
@@ -201,9 +174,7 @@ namespace DllPagesJaunesFr
             }
         }
 
-        /// <summary>
-        /// Returns the first direct child whose tag name matches, ignoring case, or null.
-        /// </summary>
+        // Returns the first direct child whose tag name matches, ignoring case, or null.
         private IHTMLElement getchildByTagname(IHTMLElement eltParent, string tagvalue)
         {
             IHTMLElementCollection objeltcoll = eltParent == null ? null : eltParent.children as IHTMLElementCollection;
@@ -214,9 +185,7 @@ namespace DllPagesJaunesFr
             return null;
         }
 
-        /// <summary>
-        /// Returns the first direct child whose whole class string equals the value, ignoring case, or null.
-        /// </summary>
+        // Returns the first direct child whose whole class string equals the value, ignoring case, or null.
         private IHTMLElement getchildByClassname(IHTMLElement eltParent, string classnamevalue)
         {
             IHTMLElementCollection objeltcoll = eltParent == null ? null : eltParent.children as IHTMLElementCollection;

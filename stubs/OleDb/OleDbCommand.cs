@@ -254,21 +254,6 @@ namespace System.Data.OleDb
             items.Insert(index, (OleDbParameter)value);
         }
 
-        public override bool IsFixedSize
-        {
-            get { return false; }
-        }
-
-        public override bool IsReadOnly
-        {
-            get { return false; }
-        }
-
-        public override bool IsSynchronized
-        {
-            get { return false; }
-        }
-
         public override void Remove(object value)
         {
             items.Remove((OleDbParameter)value);

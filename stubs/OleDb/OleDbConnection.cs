@@ -182,14 +182,9 @@ namespace System.Data.OleDb
             return restrictions[index].ToString();
         }
 
-        public new OleDbCommand CreateCommand()
-        {
-            return new OleDbCommand("", this);
-        }
-
         protected override DbCommand CreateDbCommand()
         {
-            return CreateCommand();
+            return new OleDbCommand("", this);
         }
 
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)

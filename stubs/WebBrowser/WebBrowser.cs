@@ -16,7 +16,6 @@ namespace System.Windows.Forms
 {
     public class WebBrowser : Panel
     {
-        private static readonly CookieContainer cookies = new CookieContainer();
         private static readonly Regex blocks = new Regex("^(p|div|tr|li|h[1-6]|table|ul|ol|dl|dt|dd|form|fieldset|blockquote|pre|address|hr|section|article|header|footer|nav)$");
 
         private readonly TextBox address = new TextBox();
@@ -175,7 +174,6 @@ namespace System.Windows.Forms
                 else
                 {
                     WebRequest r = WebRequest.Create(target);
-                    if (r is HttpWebRequest) ((HttpWebRequest)r).CookieContainer = cookies;
                     request = r;
                     WebResponse response;
                     try { response = r.GetResponse(); }

@@ -131,7 +131,7 @@ def results(site, host, query):
 
 
 def directory(host, path, query):
-    if path == "/" and host == "www.pagesblanches.fr" or path in ("/pagesblanches", "/pagesblanches/"):
+    if path == "/" and host == "www.pagesblanches.fr" or path == "/pagesblanches":
         return 200, "text/html; charset=utf-8", home("pb", host)
     if path == "/":
         return 200, "text/html; charset=utf-8", home("pj", host)
