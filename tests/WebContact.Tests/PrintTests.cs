@@ -152,8 +152,7 @@ namespace WebContact.Tests
         [Fact]
         public void PrintingTheListWritesItsPagesToThePdfPrinter()
         {
-            Func<string[]> pdfs = Pdfs;
-            string[] before = pdfs();
+            string[] before = Pdfs();
             List<string> written = new List<string>();
             try
             {
@@ -169,8 +168,8 @@ namespace WebContact.Tests
                             using (Ui.AnswerMessages(DialogResult.OK))
                             using (Ui.Answer(f => f.GetType().Name == "DialogForm", f => ((Button)f.AcceptButton).PerformClick()))
                                 Ui.Click(main, handler);
-                            Assert.True(Ui.PumpUntil(() => pdfs().Except(before).Except(written).Any(Complete), 60000), "no PDF written");
-                            written.AddRange(pdfs().Except(before).Except(written));
+                            Assert.True(Ui.PumpUntil(() => Pdfs().Except(before).Except(written).Any(Complete), 60000), "no PDF written");
+                            written.AddRange(Pdfs().Except(before).Except(written));
                         }
                     }
                     finally { Ui.CloseMain(main); }
@@ -181,7 +180,7 @@ namespace WebContact.Tests
             }
             finally
             {
-                foreach (string pdf in pdfs().Except(before)) File.Delete(pdf);
+                foreach (string pdf in Pdfs().Except(before)) File.Delete(pdf);
             }
         }
 
