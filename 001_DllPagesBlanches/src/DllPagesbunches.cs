@@ -266,7 +266,7 @@ namespace DllPagesBlanches
                                                                             IHTMLElement objElContactBlock = this.getchildByTagname(objCoordonnnesLocalisationEtContact, "ul");
                                                                             if (objElContactBlock != null)
                                                                             {
-                                                                                IHTMLElement objElContactIList = this.getchildByTagname(objElContactBlock, "ul");
+                                                                                IHTMLElement objElContactIList = this.getchildByTagname(objElContactBlock, "ul") ?? objElContactBlock;
                                                                                 // The id is tested with Contains, so any id that
                                                                                 // includes "contactList" is accepted.
                                                                                 if (objElContactIList != null && !string.IsNullOrEmpty(objElContactIList.id) && objElContactIList.id.Contains("contactList"))
@@ -296,7 +296,7 @@ namespace DllPagesBlanches
                                                                                                             IHTMLElement objElFaxStrong = this.getchildByTagname(objEltCol, "strong");
                                                                                                             if (objElFaxStrong != null)
                                                                                                             {
-                                                                                                                strEltColInnerText = objElFaxStrong.innerText;
+                                                                                                                strEltColInnerText = objElFaxStrong.innerText ?? "";
                                                                                                                 if (!string.IsNullOrEmpty(strEltColInnerText))
                                                                                                                 {
                                                                                                                     // This replaces the literal text "&nbsp;", not the
@@ -466,10 +466,9 @@ namespace DllPagesBlanches
                                                 {
                                                     if (!string.IsNullOrEmpty(objLink.tagName) && objLink.tagName.Equals("A", StringComparison.CurrentCultureIgnoreCase))
                                                     {
-                                                        // If the attribute is missing, ToString throws. The
-                                                        // catch below then ends the whole pagination scan,
-                                                        // and no page numbers are stored after that point.
-                                                        string strRefAdd = objLink.getAttribute("data-pjlb", 0).ToString();
+                                                        // A missing attribute reads as an empty string, so
+                                                        // the plain href below is used instead.
+                                                        string strRefAdd = Convert.ToString(objLink.getAttribute("data-pjlb", 0));
                                                         if (!string.IsNullOrEmpty(strRefAdd))
                                                         {
                                                             // The link value sits between the marker
@@ -494,7 +493,7 @@ namespace DllPagesBlanches
                                                         }
                                                         else
                                                         {
-                                                            // Used only when the attribute is present but empty:
+                                                            // Used when the attribute is missing or empty:
                                                             // the plain href is taken instead.
                                                             strNextPageAdress = objLink.getAttribute("href", 0).ToString();
                                                         }

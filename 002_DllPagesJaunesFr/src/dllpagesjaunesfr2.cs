@@ -43,7 +43,8 @@ namespace DllPagesJaunesFr
                         //lecture des coordonnees
                         IHTMLElement objElDataCard = getchildByClassname(objElVisitCardContent, "dataCard sc");
                         LireAdresse(getInnerText(getchildByTagname(getchildByClassname(objElDataCard, "localisationBlock"), "P")), strFieldValue);
-                        IHTMLElement objElContactIList = getchildByTagname(getchildByTagname(getchildByClassname(objElDataCard, "contactBlock"), "UL"), "UL");
+                        IHTMLElement objElContactBlock = getchildByTagname(getchildByClassname(objElDataCard, "contactBlock"), "UL");
+                        IHTMLElement objElContactIList = getchildByTagname(objElContactBlock, "UL") ?? objElContactBlock;
                         // Only list items with no class or with exactly "hideTel" are read.
                         if (objElContactIList != null && !string.IsNullOrEmpty(objElContactIList.id) && objElContactIList.id.Contains("contactList"))
                             foreach (IHTMLElement objEltCol in (IHTMLElementCollection)objElContactIList.children)
