@@ -37,6 +37,8 @@ namespace DllPagesBlanches
             System.IO.StreamReader objStreamHtml = new System.IO.StreamReader(objFileStreamHtml);
             System.IO.StreamWriter objStreamAdr = new System.IO.StreamWriter(objFileStreamAdr);
 
+            try
+            {
             String gCurrentpage = @"Software\Pelrolix\PAGESBLANCHES\CurrentPageNumber";
             String gLastpage = @"Software\Pelrolix\PAGESBLANCHES\LastPageNumber";
             String gPageContext = @"Software\Pelrolix\PAGESBLANCHES\PageContext";
@@ -349,11 +351,11 @@ namespace DllPagesBlanches
                                         varChp[2] = chaine[x];
                                     else
                                     {
-                                        // Unlike the branch above, the town is not cleared here,
-                                        // so town tokens that follow are appended to the previous
-                                        // town text.
+                                        // As in the branch above, the earlier postcode and town
+                                        // are folded into the street and the town starts over.
                                         varChp[1] = varChp[1] + varChp[2] + " " + varChp[3];
                                         varChp[2] = chaine[x];
+                                        varChp[3] = "";
                                     }
                                     bSkip = true;
                                 }
@@ -370,7 +372,7 @@ namespace DllPagesBlanches
                                 x = varLigne.IndexOf("</STRONG>");
                                 if (x > 0)
                                 {
-                                    x = x + 10;
+                                    x = x + 9;
                                     str = varLigne.Substring(0, x);
                                     varTmp.Initialize();
                                     varTmp = str.ToCharArray();
@@ -388,12 +390,12 @@ namespace DllPagesBlanches
                     {
                         String str = "";
 
-                        varLigne = objStreamHtml.ReadLine();
+                        varLigne = objStreamHtml.ReadLine() ?? "";
                         varTmp = varLigne.ToCharArray();
 
                         // Reads further lines until the end-of-contacts tag. Each field keeps its
                         // first numeric value only.
-                        while (!IsTagEndCoordonnees(varLigne))
+                        while (!objStreamHtml.EndOfStream && !IsTagEndCoordonnees(varLigne))
                         {
                             if (IsTagMobile(varLigne))
                             {
@@ -455,7 +457,7 @@ namespace DllPagesBlanches
                                 {
                                     varChp[5] = str;
                                 }
-                                strRet = strRet.Substring(j);
+                                strRet = varLigne.Substring(j, i - j);
                                 varTmp = new char[strRet.Length];
                                 varTmp = strRet.ToCharArray();
                                 str = retourneChamps(varTmp);
@@ -725,7 +727,7 @@ namespace DllPagesBlanches
                         varLigne = objStreamHtml.ReadLine();
                     }
 
-                    if (IsTagPageSuivante(varLigne))
+                    if (varLigne != null && IsTagPageSuivante(varLigne))
                     {
                         varLigne = varLigne.Replace("&amp;", "&");
                         int ii = varLigne.IndexOf("&");
@@ -767,12 +769,16 @@ namespace DllPagesBlanches
 
                 bRet = true;
             }
+            }
+            finally
+            {
             // The writer is closed before its underlying stream so its buffered text is flushed to
             // the file.
             objStreamAdr.Close();
             objFileStreamAdr.Close();
             objStreamHtml.Close();
             objFileStreamHtml.Close();
+            }
 
             return bRet;
         }
@@ -1091,7 +1097,7 @@ namespace DllPagesBlanches
             j = i - 1;
             String strRetour = "";
 
-                while ((c2 == '>' || c1 != '<' || varLigne[j - 1] == '>' || b) && j > 0)
+                while (j > 0 && (c2 == '>' || c1 != '<' || varLigne[j - 1] == '>' || b))
                 {
                     if (c1 == '>')
                     {
@@ -1104,7 +1110,7 @@ namespace DllPagesBlanches
                     c2 = varLigne[j];
                 }
 
-                if (!(c2 == '>' || c1 != '<' || varLigne[j - 1] == '>') && j > 0)
+                if (j > 0 && !(c2 == '>' || c1 != '<' || varLigne[j - 1] == '>'))
                 {
                     // Copies characters backward into the end of the 128-slot buffer until the
                     // opening '>' is reached, so the text ends up in its original order.
