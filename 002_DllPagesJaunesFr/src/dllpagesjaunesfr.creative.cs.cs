@@ -44,6 +44,8 @@ namespace DllPagesJaunesFr
 
             StreamReader s_in = new StreamReader(fs);
             StreamWriter s_out = new StreamWriter(fsw);
+            try
+            {
 
             String NAME_SUB_KEY_Page_Courante = "Software\\Pelrolix\\PAGESJAUNES\\CurrentPageNumber";
             String NAME_SUB_KEY_Derniere_Page = "Software\\Pelrolix\\PAGESJAUNES\\LastPageNumber";
@@ -228,7 +230,7 @@ namespace DllPagesJaunesFr
                             tChar = strval.ToCharArray();
                             retourneChamps(tChar);
 
-                            Val_Ligne = Val_Ligne.Substring(0, largeurchamp + 7 + 1);
+                            Val_Ligne = Val_Ligne.Substring(0, Math.Min(largeurchamp + 7 + 1, Val_Ligne.Length));
                         }
                         largeurchamp = Val_Ligne.IndexOf("</STRONG>", StringComparison.CurrentCultureIgnoreCase);
                         if (largeurchamp > 0)
@@ -898,10 +900,10 @@ namespace DllPagesJaunesFr
                                                     else
                                                     {
                                                         // End of the results. The last record is written
-                                                        // unconditionally, so an empty line of separators
-                                                        // can be output when no listing is pending.
+                                                        // only when a listing with a name is pending.
                                                         if (IsTagFinLecture(Val_Ligne))
                                                         {
+                                                            if (!String.IsNullOrEmpty(TemFiche[0]))
                                                             s_out.Write(TemFiche[0] + "#$" + TemFiche[1] + "#$" + TemFiche[2] + "#$" + TemFiche[3] + "#$" + "France" + "#$" + TemFiche[5] + "#$" + TemFiche[6] + "#$" + TemFiche[7] + "#$" + TemFiche[8] + "#$" + TemFiche[9] + "#$#$#$#$" + TemFiche[13] + "#$" + TemFiche[14] + "" + "\r\n");
                                                             TemFiche[0] = ""; TemFiche[1] = ""; TemFiche[2] = ""; TemFiche[3] = ""; 
                                                             TemFiche[5] = ""; TemFiche[6] = ""; TemFiche[7] = ""; TemFiche[8] = ""; TemFiche[9] = ""; TemFiche[13] = ""; TemFiche[14] = "";
@@ -1004,7 +1006,7 @@ namespace DllPagesJaunesFr
                                                             // The next-page link holds the query for the
                                                             // following page. It overwrites any PageContext
                                                             // stored above.
-                                                            if (IsTagPageSuivante(strLigne1))
+                                                            if (strLigne1 != null && IsTagPageSuivante(strLigne1))
                                                             {
                                                                 //Recherche du prorchain context
 
@@ -1084,14 +1086,18 @@ namespace DllPagesJaunesFr
                 //fin du fichier atteint ou la fin de la recherche atteint
             }
 
-            // The writer must be closed to flush buffered records. None of these are closed when
-            // an exception occurs, which leaves both files open.
+            }
+            finally
+            {
+            // The writer must be closed to flush buffered records. These are closed even when
+            // an exception occurs, so both files are released.
             s_out.Close();
             fsw.Close();
 
 
             s_in.Close();
             fs.Close();
+            }
 
             return Retour;
         }
@@ -1466,9 +1472,8 @@ namespace DllPagesJaunesFr
 
         /// <summary>
         /// Extracts the text of the last element in the char array by scanning backwards from the
-        /// end. Example: "&lt;SPAN&gt;Dupont&lt;/SPAN&gt;" yields "Dupont". The array must hold at
-        /// least three characters, because varLigne[col1 - 1] is read before col1 is checked, so
-        /// shorter input throws an index exception.
+        /// end. Example: "&lt;SPAN&gt;Dupont&lt;/SPAN&gt;" yields "Dupont". The array must not be
+        /// empty, otherwise an index exception is thrown.
         /// </summary>
         private String retourneChamps(char[] varLigne)
         {
@@ -1493,7 +1498,7 @@ namespace DllPagesJaunesFr
             // Walks backwards past the closing tag and any run of adjacent tags ("><"). It stops
             // on the '<' that closes the text, the one whose left neighbour is not '>'. inscrip
             // forces at least one '>' to be passed before that '<' can end the walk.
-            while ((tmpChar1 == '>' || tmpChar != '<' || varLigne[col1 - 1] == '>' || inscrip) && col1 > 0)
+            while (col1 > 0 && (tmpChar1 == '>' || tmpChar != '<' || varLigne[col1 - 1] == '>' || inscrip))
             {
                 if (tmpChar == '>')
                 {
@@ -1513,7 +1518,7 @@ namespace DllPagesJaunesFr
 
             // This test repeats the stop condition of the loop above. If the walk ran out at col1
             // == 0 instead, no text is copied and the method returns an empty string.
-            if (tmpChar1 != '>' && tmpChar == '<' && varLigne[col1 - 1] != '>' && col1 > 0)
+            if (col1 > 0 && tmpChar1 != '>' && tmpChar == '<' && varLigne[col1 - 1] != '>')
             {
                 // Copies characters leftwards until the '>' that opens the element. The text
                 // therefore never includes the opening tag itself.
