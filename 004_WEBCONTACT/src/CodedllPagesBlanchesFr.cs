@@ -58,6 +58,7 @@ internal class CodedllPagesBlanchesFr
 		int i = 0;
 		int j = 0;
 
+		try {
 			tmpFilename = sr.ReadLine();
 
 			// The first line is tested by the loop condition but not by the bodies, so a result
@@ -358,6 +359,7 @@ internal class CodedllPagesBlanchesFr
 									} else {
 										tbFields[1] = tbFields[1] + tbFields[2] + " " + tbFields[3];
 										tbFields[2] = tbZipCode[tmpindx];
+										tbFields[3] = "";
 									}
 									IsAdrnum = true;
 								} else if (IsAdrnum == false) {
@@ -368,12 +370,12 @@ internal class CodedllPagesBlanchesFr
 								tmpindx = tmpindx + 1;
 							}
 
-							// Text up to "</STRONG>" (+10 covers the tag and one more character)
+							// Text up to "</STRONG>" (+9 covers the tag)
 							// is put in front of the street as a leading label.
 							if (!(string.IsNullOrEmpty(tbFields[1]))) {
 								tmpindx = strLigne.IndexOf("</STRONG>");
 								if (tmpindx > 0) {
-									tmpindx = tmpindx + 10;
+									tmpindx = tmpindx + 9;
 									strAdrValue = strLigne.Substring(0, tmpindx);
 									tbChar.Initialize();
 									tbChar = strAdrValue.ToCharArray();
@@ -386,11 +388,10 @@ internal class CodedllPagesBlanchesFr
 					} else if (IsTagCoordonnees(strLigne) == true) {
                         //  Coordonnées portables
                         strAdrFulllValue = "";
-						strLigne = sr.ReadLine();
+						strLigne = sr.ReadLine() ?? "";
 						char[] tbChar = strLigne.ToCharArray();
-						// Reads on until the end-of-contacts marker with no end-of-stream check,
-						// so a missing marker makes ReadLine return null and the loop throws.
-						while (IsTagEndCoordonnees(strLigne) == false) {
+						// Reads on until the end-of-contacts marker or the end of the stream.
+						while ((IsTagEndCoordonnees(strLigne) == false) && ((strLigne.Length > 0) || (!sr.EndOfStream))) {
 							if (IsTagMobile(strLigne) == true) {
 								//  mobile
 								strAdrFulllValue = retourneChamps(tbChar);
@@ -421,7 +422,7 @@ internal class CodedllPagesBlanchesFr
 							}
 
 							tbChar.Initialize();
-							strLigne = sr.ReadLine();
+							strLigne = sr.ReadLine() ?? "";
 							tbChar = strLigne.ToCharArray();
 						}
 					} else if (IsTagCoordTele(strLigne) == true) {
@@ -451,7 +452,7 @@ internal class CodedllPagesBlanchesFr
 									tbFields[5] = strAdrFulllValue;
 								}
 
-								strAdrValue = strAdrValue.Substring(j);
+								strAdrValue = strLigne.Substring(j, i - j);
 								tbChar = new char[strAdrValue.Length];
 								tbChar = strAdrValue.ToCharArray();
 								strAdrFulllValue = retourneChamps(tbChar);
@@ -665,7 +666,7 @@ internal class CodedllPagesBlanchesFr
                     }
 
 					//  Fin du parcourt,Next page passe
-					if (IsTagPageSuivante(strLigne) == true) {
+					if (strLigne != null && IsTagPageSuivante(strLigne) == true) {
 						//  Savegarde context page suivante
 						strLigne = strLigne.Replace("&amp;", "&");
 						j = strLigne.IndexOf("&");
@@ -708,10 +709,12 @@ internal class CodedllPagesBlanchesFr
 				functionReturnValue = true;
 			}
 
+		} finally {
 			sw.Close();
 			fss.Close();
 			sr.Close();
 			fs.Close();
+		}
 
 		return functionReturnValue;
 	}
@@ -1078,6 +1081,10 @@ internal class CodedllPagesBlanchesFr
                 //  de la fin vers le début, rechercher < et >, prend les derniers caractères au maximum pour les mettre dans un tableau de 128 caractères.
             //  le tableau sera mit dans une chaine de caractères avant le retour, avec le test des reliquats ( caractères restants du tableau, mal rangés)
             
+            if (varLigne.Length == 0)
+            {
+                return "";
+            }
             int pos = varLigne.Length - 1;
 			int pos2 = pos - 1;
 			char lastv = varLigne[pos];
@@ -1089,7 +1096,7 @@ internal class CodedllPagesBlanchesFr
 
 			// Steps back over closing tags until it stands on a '<' that has text before it;
 			// isFirstPass makes at least one step.
-			while (((lastt == '>') || (lastv != '<') || (varLigne[pos2 - 1] == '>') || isFirstPass) && pos2 > 0) {
+			while ((pos2 > 0) && ((lastt == '>') || (lastv != '<') || (varLigne[pos2 - 1] == '>') || isFirstPass)) {
                 if ((lastv == '>'))
                 {
                     if (isFirstPass)
@@ -1103,7 +1110,7 @@ internal class CodedllPagesBlanchesFr
 				lastt = varLigne[pos2];
 			}
 
-			if (!(lastt == '>') && ((lastv == '<') && !(varLigne[pos2 - 1] == '>') && pos2 > 0)) {
+			if ((pos2 > 0) && !(lastt == '>') && (lastv == '<') && !(varLigne[pos2 - 1] == '>')) {
 				int localpos = 127;
 
 				while (pos2 > 0 && !(lastt == '>') && localpos >= 0) {
