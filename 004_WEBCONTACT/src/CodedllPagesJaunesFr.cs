@@ -58,6 +58,8 @@ namespace WEBCONTACT
             FileStream fileAdr = new FileStream(strAdrFile, FileMode.OpenOrCreate);
             StreamReader readerHTML = new StreamReader(fileHTML);
             StreamWriter writerAdr = new StreamWriter(fileAdr);
+            try
+            {
 
 
             ////////////////////////////////////////////////////////////////////// 
@@ -241,7 +243,7 @@ namespace WEBCONTACT
                             char[] TChar = new char[strValue.Length];
                             TChar = strValue.ToCharArray();
                             retourneChamps(TChar);
-                            strLectureFile = strLectureFile.Substring(0, Posi + 8);
+                            strLectureFile = strLectureFile.Substring(0, Posi + 7);
                         }
                         // The name ends at "</STRONG>". The 9 added is the length of that tag. If
                         // there is no such tag, a line carrying class=titleMain is used as a
@@ -681,11 +683,12 @@ namespace WEBCONTACT
                     }
                 
                 }
-                // The end-of-reading tag closes the last company. That record is written even when
-                // no name was found.
+                // The end-of-reading tag closes the last company. That record is written only when
+                // a name was found.
                 if (IsTagFinLecture(strLectureFile))
                 {
                     string strDataAdress = "";
+                    if (!string.IsNullOrEmpty(strTableauData[0]))
                     writerAdr.Write(strTableauData[0] + "#$" + strTableauData[1] + "#$"
                                 + strTableauData[2] + "#$"
                                 + strTableauData[3] + "#$"
@@ -785,7 +788,7 @@ namespace WEBCONTACT
                     }
                     // The page link just before "next page" is taken as the last page. It
                     // overwrites any value saved above.
-                    if (IsTagPageSuivante(strLectureFile))
+                    if (strLectureFile != null && IsTagPageSuivante(strLectureFile))
                     {
                         int Ind1 = strTempo.IndexOf("<SPAN");
                         int Ind2 = strTempo.IndexOf("</SPAN>");
@@ -816,10 +819,14 @@ namespace WEBCONTACT
             }
             // Writer and reader are closed before their streams so that buffered output is flushed
             // to the file.
+            }
+            finally
+            {
             writerAdr.Close();
             fileAdr.Close();
             readerHTML.Close();
             fileHTML.Close();
+            }
 
             return blnReturnValueOfGetDataFromPJHtmlFichier;
         }
@@ -1162,7 +1169,7 @@ namespace WEBCONTACT
             // empty tag pairs. The loop stops on a '<' whose left neighbour is neither '>' nor a
             // tag opener, which is the end of the wanted text. The flag keeps the loop going until
             // at least one '>' has been passed, so the trailing closing tag is stepped over first.
-            while ((varlu1 == '>' || varlu != '<' || varLigne[Indinit - 1] == '>' || trouv) && Indinit > 0)
+            while (Indinit > 0 && (varlu1 == '>' || varlu != '<' || varLigne[Indinit - 1] == '>' || trouv))
             {
                 if (varlu == '>')
                 {
@@ -1178,7 +1185,7 @@ namespace WEBCONTACT
             }
             // Copy only when the loop stopped on real text rather than by reaching the start of
             // the line.
-            if (!(varlu1 == '>' || varlu != '<' || varLigne[Indinit - 1] == '>' || Indinit <= 0))
+            if (!(Indinit <= 0 || varlu1 == '>' || varlu != '<' || varLigne[Indinit - 1] == '>'))
             {
                 do
                 {
