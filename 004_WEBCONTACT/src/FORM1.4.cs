@@ -126,7 +126,7 @@ namespace WEBCONTACT
             System.Windows.Forms.ListViewItem item1;
             try
             {
-                if (!table.Equals(""))
+                if (!String.IsNullOrEmpty(table))
                 {
                     // "RésultatRecherche" is a results folder, not a real table, so new records
                     // are refused there.
@@ -645,6 +645,7 @@ namespace WEBCONTACT
                         }
                         catch (System.Data.OleDb.OleDbException)
                         {
+                            wait_screen.Close();
                             System.Windows.Forms.MessageBox.Show(Resources.msg_erreurSupFiche, Resources.titre_supFiche, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             if (Conn.State == ConnectionState.Open) { Conn.Close() ; }
 							nb_fiches.Text = "Nombre de fiches : " + listView1.Items.Count.ToString();							
@@ -663,6 +664,7 @@ namespace WEBCONTACT
             }
             catch (System.Exception)
             {
+                wait_screen.Close();
                 if (Conn.State == ConnectionState.Open) { Conn.Close(); }				
 				nb_fiches.Text = "Nombre de fiches : " + listView1.Items.Count.ToString();
                 this.Cursor = Cursors.Default;
@@ -791,6 +793,11 @@ namespace WEBCONTACT
         {
             // The search and capture result folders cannot be renamed; both names are compared
             // exactly, including the accent.
+            if (String.IsNullOrEmpty(_table_a_sup))
+            {
+                MessageBox.Show(Resources.msg_selectDossier,Resources.titre_renameDossier,MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
+                return;
+            }
             if (!_table_a_sup.Equals("RésultatRecherche") && !_table_a_sup.Equals("RésultatCapture"))
             {
                 frmAjoutTable frmAjout = new frmAjoutTable();
