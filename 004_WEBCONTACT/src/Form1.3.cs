@@ -164,7 +164,7 @@ namespace WEBCONTACT
                         // CallWaitSystemTempo is called once per row, so this loop runs as long as
                         // the row count times that call.
                         CallWaitSystemTempo(0);
-                        mview.label1.Text = "Dossier courant : " + str + "\n\r Nombre de fiches chargées : " + z.ToString() + " sur " + shema.Rows.Count.ToString();
+                        mview.label1.Text = "Dossier courant : " + str + "\n\r Nombre de fiches chargées : " + (z + 1).ToString() + " sur " + shema.Rows.Count.ToString();
                         mview.Update();
 
                         // The guard keeps Value from exceeding Maximum, since setting a
@@ -309,7 +309,7 @@ namespace WEBCONTACT
             lastMdb = _fichier_mdb;
             saveFileDialog1.DefaultExt = "." + "mdb";
             saveFileDialog1.InitialDirectory = reperTravail;
-            saveFileDialog1.Filter = "Fichiers Access (*.mdb)|.mdb";
+            saveFileDialog1.Filter = "Fichiers Access (*.mdb)|*.mdb";
             saveFileDialog1.Title = "Nouveau Fichier de Contacts";
             saveFileDialog1.AddExtension = true;
             saveFileDialog1.OverwritePrompt = true;
@@ -441,11 +441,12 @@ namespace WEBCONTACT
         }
         /// <summary>
         /// Opens a database by path, such as a recent-file entry. A missing file or the current
-        /// file shows a warning, and other exceptions are ignored.
+        /// file shows a warning, and other exceptions show a warning and restore the previous file.
         /// </summary>
         private void OpenMdb(string mdb)
         {
             FileInfo mdb5 = null;
+            string mdbPrecedent = _fichier_mdb;
             try
             {
                 if (File.Exists(mdb))
@@ -489,7 +490,13 @@ namespace WEBCONTACT
                     MessageBox.Show(WEBCONTACT.Properties.Resources.msg_FichiermdbOuvert2, WEBCONTACT.Properties.Resources.titre_ouvrirMdb, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
-            catch (System.Exception) { }
+            catch (System.Exception)
+            {
+                MessageBox.Show(WEBCONTACT.Properties.Resources.msg_mdbIncompatible + "\r\n"
+                    + WEBCONTACT.Properties.Resources.msg_mdbIncompatible2, WEBCONTACT.Properties.Resources.titre_ouvrirMdb, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                _fichier_mdb = mdbPrecedent;
+                connexionBase(_fichier_mdb);
+            }
         }
 
         /// <summary>
@@ -529,7 +536,13 @@ namespace WEBCONTACT
                 // lastMdb was captured in nouveauToolStripMenuItem_Click before the dialog opened.
                 supprimerMdb(lastMdb, true);
             }
-            catch (System.Exception) { }
+            catch (System.Exception)
+            {
+                MessageBox.Show(WEBCONTACT.Properties.Resources.msg_mdbIncompatible + "\r\n"
+                    + WEBCONTACT.Properties.Resources.msg_mdbIncompatible2, WEBCONTACT.Properties.Resources.titre_ouvrirMdb, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                _fichier_mdb = lastMdb;
+                connexionBase(_fichier_mdb);
+            }
         }
 
         // sortir du programme
@@ -762,10 +775,10 @@ namespace WEBCONTACT
             else
             {
                 btn_captman.Checked = false;
-                this.menu_captAuto.Checked = false;
+                this.menu_captManuel.Checked = false;
                 g_bCapture = false;
                 btn_captman.Text = "Capture OFF";
-                // Turning manual capture off clears menu_captAuto, not menu_captManuel, and sets
+                // Turning manual capture off clears menu_captManuel and sets
                 // LimitCapture.
                 this.LimitCapture = true;
             }
@@ -1006,8 +1019,10 @@ namespace WEBCONTACT
             navig_pelrolix.Stop();
             if (btn_captautom.Checked)         // arret capture automatique
             {
-                // Unlike btn_stop_Click, this only warns and leaves automatic capture on.
+                // Like btn_stop_Click, this turns automatic capture off, warns and hides the capture view.
+                BtnCaptureAutoClick(sender, e);
                 MessageBox.Show(WEBCONTACT.Properties.Resources.msg_captureStop, WEBCONTACT.Properties.Resources.titre_finCapture, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                AfficheConnexionView(false);
             }
         }
         #endregion
