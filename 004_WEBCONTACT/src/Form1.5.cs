@@ -64,8 +64,10 @@ namespace WEBCONTACT
                 MessageBox.Show(Properties.Resources.msg_NomdossierVide, Properties.Resources.titre_nveauDossier, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Conn.Close();
             }
-            catch (Exception )
+            catch (Exception ex)
             {
+                Conn.Close();
+                MessageBox.Show(ex.Message, Properties.Resources.titre_nveauDossier, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
         private void nouveauDossier_Click()
@@ -151,13 +153,24 @@ namespace WEBCONTACT
                             Conn.Open();
                             modif_cmd.Connection = Conn;
                             modif_cmd.CommandText = "DROP TABLE [" + Ancientable + "]";
-                            modif_cmd.ExecuteNonQuery();
+                            try
+                            {
+                                modif_cmd.ExecuteNonQuery();
+                            }
+                            catch (OleDbException)
+                            {
+                                modif_cmd.CommandText = "DROP TABLE [" + NouvelTable + "]";
+                                modif_cmd.ExecuteNonQuery();
+                                Conn.Close();
+                                MessageBox.Show(Properties.Resources.msg_erreurSupDossier, Properties.Resources.titre_renameDossier, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                return;
+                            }
                             Conn.Close();
-                            // The new node is added before the old one is removed at index p.
+                            // The old node is removed at index p before the new one is added.
                             // Removing by index relies on p still pointing at the old node.
                             TreeNode newnode = new TreeNode(NouvelTable, 1, 0);
-                            trn.Nodes.Add(newnode);
                             trn.Nodes.RemoveAt(p);
+                            trn.Nodes.Add(newnode);
                             treeView1.SelectedNode = newnode;
                             MessageBox.Show(Properties.Resources.msg_renameDossierOk, Properties.Resources.titre_renameDossier, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
@@ -414,6 +427,7 @@ namespace WEBCONTACT
         {
             Font font = new Font("Times new Roman", 12);
             Font font1 = new Font("Times new Roman", 20);
+            Font font3 = new Font("Arial", 8);
             // Mono (libgdiplus) places text on a printer page in points but shapes in the page unit
             // (1/100 inch): drawing in points scaled to 1/100 inch puts both in place (text at 72 %).
             if (Type.GetType("Mono.Runtime") != null && !printDocument1.PrintController.IsPreview)
@@ -430,12 +444,12 @@ namespace WEBCONTACT
                     String titre = "Liste des Fiches";
                     float largeur = e.Graphics.MeasureString(titre, font2).Width;
                     e.Graphics.DrawString(titre, font2, Brushes.Black, 230, 0);
-                    e.Graphics.DrawString(l.ToString(), new Font("Arial", 8), Brushes.Black, new Point(e.MarginBounds.Right - 70, e.PageBounds.Size.Width + 110));
+                    e.Graphics.DrawString(l.ToString(), font3, Brushes.Black, new Point(e.MarginBounds.Right - 70, e.PageBounds.Size.Width + 110));
                 }
             }
             else            
             {
-                e.Graphics.DrawString(l.ToString(), new Font("Arial", 8), Brushes.Black, new Point(e.MarginBounds.Right - 70, e.PageBounds.Size.Width + 110));
+                e.Graphics.DrawString(l.ToString(), font3, Brushes.Black, new Point(e.MarginBounds.Right - 70, e.PageBounds.Size.Width + 110));
                 ligne = 0;
             }
 
@@ -453,6 +467,9 @@ namespace WEBCONTACT
             }
             // The page counter goes up after every page. EndPrint sets it back to 1.
             l = l + 1;
+            font.Dispose();
+            font1.Dispose();
+            font3.Dispose();
         }
 
         private void imprimerFiches(PrintPageEventArgs e, ref int j, ref int ligne, Font police)
