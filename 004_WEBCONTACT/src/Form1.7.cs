@@ -171,6 +171,7 @@ namespace WEBCONTACT
 				nb_fiches.Text = "Nombre de fiches : " + listView1.Items.Count.ToString();
 				draggMove = false;
 				draggCopy = false;
+				MessageBox.Show("La copie des fiches vers le dossier " + tsm.ToString() + " a été interrompue.", "Copie des fiches", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}  // fin AjouterItemCopier_Click
 
@@ -317,9 +318,11 @@ namespace WEBCONTACT
 				StatusLabelfiche.Visible = false;
 				datedujour.Visible = true;
 				nb_fiches.Visible = true;
+				listerTable(tab_fiches, listView1);
 				nb_fiches.Text = "Nombre de fiches : " + listView1.Items.Count.ToString();
 				draggMove = false;
 				draggCopy = false;
+				MessageBox.Show("Le déplacement des fiches vers le dossier " + tsm.ToString() + " a été interrompu.", "Déplacement des fiches", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}  // fin AjouterItemDeplacer_Click
 
@@ -575,11 +578,32 @@ namespace WEBCONTACT
 			}
 			else
 			{
-				// The clone is a different object from the one added earlier, so Remove is handed
-				// an item that CloneLstView does not contain.
+				// The clone is a different object from the one added earlier, so the stored copy
+				// is found by its texts.
 				if (CloneLstView.Items.Count > 0)
-					CloneLstView.Items.Remove(item);
+				{
+					foreach (ListViewItem stored in CloneLstView.Items)
+					{
+						if (MemeContenu(stored, e.Item))
+						{
+							CloneLstView.Items.Remove(stored);
+							break;
+						}
+					}
+				}
 			}
+		}
+
+		private static bool MemeContenu(ListViewItem a, ListViewItem b)
+		{
+			if (a.SubItems.Count != b.SubItems.Count)
+				return false;
+			for (int i = 0; i < a.SubItems.Count; i++)
+			{
+				if (a.SubItems[i].Text != b.SubItems[i].Text)
+					return false;
+			}
+			return true;
 		}
 
 		protected override void Dispose(bool disposing)
