@@ -402,10 +402,9 @@ namespace WEBCONTACT
 
 
                         }
-                        // This is a separate if, not an else-if of the yellow-pages test. With
-                        // yellow pages checked and white pages unchecked, the else below can still
-                        // overwrite the text with page counts.
-                        if (g_NbResultInPage > 0 && g_MaxResultFound > 0 && this.menu_PagesBlanches.Checked)
+                        // This is an else-if of the yellow-pages test, so the page-count else
+                        // below runs only when neither result-count test matched.
+                        else if (g_NbResultInPage > 0 && g_MaxResultFound > 0 && this.menu_PagesBlanches.Checked)
                         {
                             StrConnection = WEBCONTACT.Properties.Resources.ConnexionInfo02 + " " + g_NbResultInPage + " sur " + g_MaxResultFound;
 
