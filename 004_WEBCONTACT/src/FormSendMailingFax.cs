@@ -193,26 +193,36 @@ namespace WEBCONTACT
                         total = total + int.Parse(UL.SubItems[1].Text);
 
                         cnx.Open();
-                        // Only rows whose Telecopie column is not an empty string are read; a NULL
-                        // fax number also fails this comparison in Jet, so such rows are skipped
-                        // too.
-                        cmd_Insert_recupBase.CommandText = "select * from [" + listeDossiers.CheckedItems[i].Text + "] where Telecopie <> ''";
-                        cmd_Insert_recupBase.Connection = cnx;
-                        rd = cmd_Insert_recupBase.ExecuteReader();
-                        while (rd.Read())
+                        try
                         {
-                            if (rd.HasRows)
+                            // Only rows whose Telecopie column is not an empty string are read; a NULL
+                            // fax number also fails this comparison in Jet, so such rows are skipped
+                            // too.
+                            cmd_Insert_recupBase.CommandText = "select * from [" + listeDossiers.CheckedItems[i].Text + "] where Telecopie <> ''";
+                            cmd_Insert_recupBase.Connection = cnx;
+                            rd = cmd_Insert_recupBase.ExecuteReader();
+                            while (rd.Read())
                             {
-                                //recuperation des enregistrements et affichage des champs société et fax
-                                itm = new ListViewItem(rd[0].ToString().Trim(), 0);
-                                itm.SubItems.Add(rd[8].ToString().Trim());
-                                listeTelecopie.Items.Add(itm);
+                                if (rd.HasRows)
+                                {
+                                    //recuperation des enregistrements et affichage des champs société et fax
+                                    itm = new ListViewItem(rd[0].ToString().Trim(), 0);
+                                    itm.SubItems.Add(rd[8].ToString().Trim());
+                                    listeTelecopie.Items.Add(itm);
+                                }
                             }
+                            listeTelecopie.Update();
+                            listeTelecopie.Sorting = SortOrder.Ascending;
+                            listeTelecopie.Sort();
                         }
-                        listeTelecopie.Update();
-                        listeTelecopie.Sorting = SortOrder.Ascending;
-                        listeTelecopie.Sort();
-                        cnx.Close();
+                        catch (OleDbException)
+                        {
+                            MessageBox.Show(Properties.Resources.msg_erreurConnexion, Properties.Resources.titre_erreurConnexion, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                        }
+                        finally
+                        {
+                            cnx.Close();
+                        }
                     }
                     nb_total = total;
                 }
@@ -304,22 +314,24 @@ namespace WEBCONTACT
                             }
                             cnx.Close();
 
-                            // When no table holds a row with this name and fax number, Rows[0]
-                            // throws an IndexOutOfRangeException, which the OleDbException handler
-                            // does not catch.
-                            dt.txtSociete.Text = tabEntreprise.Rows[0].ItemArray[0].ToString();
-                            dt.txtAdresse.Text = tabEntreprise.Rows[0].ItemArray[1].ToString();
-                            dt.txtCodePostal.Text = tabEntreprise.Rows[0].ItemArray[2].ToString();
-                            dt.txtVille.Text = tabEntreprise.Rows[0].ItemArray[3].ToString();
-                            dt.txtTelephone1.Text = tabEntreprise.Rows[0].ItemArray[5].ToString();
-                            dt.txtTelephone2.Text = tabEntreprise.Rows[0].ItemArray[6].ToString();
-                            dt.txtMobile.Text = tabEntreprise.Rows[0].ItemArray[7].ToString();
-                            dt.txtTelecopie.Text = tabEntreprise.Rows[0].ItemArray[8].ToString();
-                            dt.txtMail.Text = tabEntreprise.Rows[0].ItemArray[9].ToString();
-                            // Column 4 and columns 10 to 13 are not shown; the detail form reads
-                            // columns 0-3, 5-9 and 14 by position, so the source tables need at
-                            // least 15 columns.
-                            dt.txtPresentation.Text = tabEntreprise.Rows[0].ItemArray[14].ToString();
+                            // When no table holds a row with this name and fax number, the detail
+                            // fields are left empty and the form is still shown.
+                            if (tabEntreprise.Rows.Count > 0)
+                            {
+                                dt.txtSociete.Text = tabEntreprise.Rows[0].ItemArray[0].ToString();
+                                dt.txtAdresse.Text = tabEntreprise.Rows[0].ItemArray[1].ToString();
+                                dt.txtCodePostal.Text = tabEntreprise.Rows[0].ItemArray[2].ToString();
+                                dt.txtVille.Text = tabEntreprise.Rows[0].ItemArray[3].ToString();
+                                dt.txtTelephone1.Text = tabEntreprise.Rows[0].ItemArray[5].ToString();
+                                dt.txtTelephone2.Text = tabEntreprise.Rows[0].ItemArray[6].ToString();
+                                dt.txtMobile.Text = tabEntreprise.Rows[0].ItemArray[7].ToString();
+                                dt.txtTelecopie.Text = tabEntreprise.Rows[0].ItemArray[8].ToString();
+                                dt.txtMail.Text = tabEntreprise.Rows[0].ItemArray[9].ToString();
+                                // Column 4 and columns 10 to 13 are not shown; the detail form reads
+                                // columns 0-3, 5-9 and 14 by position, so the source tables need at
+                                // least 15 columns.
+                                dt.txtPresentation.Text = tabEntreprise.Rows[0].ItemArray[14].ToString();
+                            }
                         }
                         else
                         {
@@ -455,9 +467,9 @@ namespace WEBCONTACT
             // anything under 1024 bytes as "0  Ko".
             file_size = source.Length / 1024;
             string nom = source.Name;
-            // The extension test is case-sensitive, so only ".pdf" is labelled as PDF; any other
-            // extension, including ".PDF", is labelled as a Word document.
-            if (ext.Equals(".pdf"))
+            // The extension test ignores case, so ".pdf" and ".PDF" are labelled as PDF; any other
+            // extension is labelled as a Word document.
+            if (ext.Equals(".pdf", StringComparison.OrdinalIgnoreCase))
                 itempj = new ListViewItem("Document PDF", 2);
             else
                 itempj = new ListViewItem("Document WORD", 3);
@@ -553,9 +565,8 @@ namespace WEBCONTACT
             {
                 if (!Directory.Exists(@"Mailing Fax"))
                     Directory.CreateDirectory(@"Mailing Fax");
-                // FileMode.OpenOrCreate does not truncate, so if a longer file with the same name
-                // already exists, its trailing bytes remain after the new content.
-                fs = new FileStream(chemincsv, FileMode.OpenOrCreate, FileAccess.Write);
+                // FileMode.Create truncates an existing file with the same name before writing.
+                fs = new FileStream(chemincsv, FileMode.Create, FileAccess.Write);
                 my_StreamWriter = new StreamWriter(fs, Encoding.GetEncoding("Windows-1252"));
                 for (int i = 0; i < listeTelecopie.Items.Count; i++)
                 {
@@ -570,9 +581,18 @@ namespace WEBCONTACT
                 my_StreamWriter.Dispose();
                 fs.Dispose();
             }
-            catch (IOException)
+            catch (IOException ex)
             {
+                chemincsv = null;
+                MessageBox.Show(ex.Message, Properties.Resources.titre_mailingFax, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 smtp.SendAsyncCancel();
+            }
+            finally
+            {
+                if (my_StreamWriter != null)
+                    my_StreamWriter.Close();
+                if (fs != null)
+                    fs.Close();
             }
         }
 
@@ -762,7 +782,8 @@ namespace WEBCONTACT
                     // The CSV must be written before CreerJournal, which reads chemincsv for the
                     // CSV file name; no mail is sent from this path.
                     creationFichier_csv();
-                    CreerJournal();
+                    if (chemincsv != null)
+                        CreerJournal();
                     toolStripStatusLabel1.Visible = true;
                     toolStripStatusLabel1.Text = "Message non envoyé";
                     toolStripProgressBar1.Visible = false;
@@ -888,7 +909,8 @@ namespace WEBCONTACT
                     // Same sequence as outil_emettre_Click: the CSV is written first, then the
                     // journal entry, and no mail is sent.
                     creationFichier_csv();
-                    CreerJournal();
+                    if (chemincsv != null)
+                        CreerJournal();
                     toolStripStatusLabel1.Visible = true;
                     toolStripStatusLabel1.Text = "Message non envoyé";
                     toolStripProgressBar1.Visible = false;
