@@ -25,7 +25,14 @@ namespace WEBCONTACT
         /// </summary>
         public bool Isrunning()
         {
-            _ismutexOwner = _mutexApp.WaitOne(0, false);
+            try
+            {
+                _ismutexOwner = _mutexApp.WaitOne(0, false);
+            }
+            catch (AbandonedMutexException)
+            {
+                _ismutexOwner = true;
+            }
             return !_ismutexOwner;
         }
 
@@ -35,6 +42,7 @@ namespace WEBCONTACT
             {
                 _mutexApp.ReleaseMutex();
             }
+            _mutexApp.Close();
         }
     }
 }
