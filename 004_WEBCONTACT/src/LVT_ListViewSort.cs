@@ -414,7 +414,7 @@ namespace WEBCONTACT
         {
             // The key's own direction times genFactor. A descending key under ReversedSort ends up
             // ascending.
-            int f = colToSortList[n].Order == SortOrder.Ascending ? 1 : -1;
+            int f = colToSortList[n].Order == SortOrder.Descending ? -1 : 1;
             f *= this.genFactor;
             int res = compareByType(
                 it1.SubItems[colToSortList[n].ColNum].Text,
