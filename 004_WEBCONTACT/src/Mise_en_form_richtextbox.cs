@@ -188,7 +188,7 @@ string ColorToHTML(Color c)
         // Only the length of the argument is checked. The HTML itself is built from the
         // RichTextBox text.
         if (rtf_txt.Length < 1) return string.Empty;
-        rich_text.SelectionStart = 0;
+        rich_text.Select(0, 0);
         Boolean b, i, u;    // b, i, u : Bold - Italic - UNderline
         string alignement, font, font_size;
         Color lastColor, actualColor;
@@ -216,7 +216,7 @@ string ColorToHTML(Color c)
         {
             HTMLCode += ">";
         }
-        string currentTag = "<SPAN style=\"font-family:" + font + "; font-size=" + float.Parse(font_size) + "pt;\">";
+        string currentTag = "<SPAN style=\"font-family:" + font + "; font-size:" + float.Parse(font_size) + "pt;\">";
         string pAlign = "<p align=\"" + rich_text.SelectionAlignment.ToString() + "\">";
         HTMLCode += pAlign;
         HTMLCode += currentTag;
@@ -232,7 +232,7 @@ string ColorToHTML(Color c)
             // end of each pass, so a new SPAN opens only when the family or size changes.
             if (rich_text.SelectionFont.FontFamily.Name != font || rich_text.SelectionFont.Size != float.Parse(font_size))
             {
-                HTMLCode += "</SPAN><SPAN style = font-family: " + rich_text.SelectionFont.FontFamily.Name + "; font-size: " + rich_text.SelectionFont.Size + "pt;>";
+                HTMLCode += "</SPAN><SPAN style=\"font-family:" + rich_text.SelectionFont.FontFamily.Name + "; font-size:" + rich_text.SelectionFont.Size + "pt;\">";
             }
             if (rich_text.SelectionFont.Bold != b)
             {
@@ -256,15 +256,15 @@ string ColorToHTML(Color c)
                 if (!(rich_text.SelectionFont.Underline)) HTMLCode += "</U>";
                 else HTMLCode += "<U>";
             }
-            // Entities come from CharToHTML. A newline becomes a line break, and a tab becomes two
-            // non-breaking spaces.
-            HTMLCode += CharToHTML(rich_text.Text.ToCharArray()[index]);
-
-            // A paragraph is split only after the character where the alignment changed.
+            // A paragraph is split before the character where the alignment changed.
             if (rich_text.SelectionAlignment.ToString() != alignement)
             {
                 HTMLCode += "</p>" + "<p align=\"" + rich_text.SelectionAlignment.ToString() + "\">";
             }
+            // Entities come from CharToHTML. A newline becomes a line break, and a tab becomes two
+            // non-breaking spaces.
+            HTMLCode += CharToHTML(rich_text.Text.ToCharArray()[index]);
+
             // These values must be saved after the character is written, because the next pass
             // compares against them.
             lastColor = actualColor;
