@@ -36,6 +36,8 @@ namespace WEBCONTACT
 
             FileStream fs = new FileStream(szAdressFileName, FileMode.Open);
             StreamReader sr = new StreamReader(fs);
+            try
+            {
             string lineread = sr.ReadLine();
             while (lineread != null)
             {
@@ -47,8 +49,12 @@ namespace WEBCONTACT
                 lineread = sr.ReadLine();
                 
             }
-            sr.Close();
-            fs.Close();
+            }
+            finally
+            {
+                sr.Close();
+                fs.Close();
+            }
 
             return listepros;
         }
@@ -69,6 +75,8 @@ namespace WEBCONTACT
 
             FileStream fs = new FileStream(szAdressFileName, FileMode.Open);
             StreamReader sr = new StreamReader(fs);
+            try
+            {
             string lineread = sr.ReadLine();
            
             while (lineread != null)
@@ -109,8 +117,12 @@ namespace WEBCONTACT
                 lineread = sr.ReadLine();
 
             }
-            sr.Close();
-            fs.Close();
+            }
+            finally
+            {
+                sr.Close();
+                fs.Close();
+            }
             return listepros;
         }
 
@@ -134,6 +146,8 @@ namespace WEBCONTACT
             FileStream fs = new FileStream(szAdressFileName, FileMode.Open);
             
             StreamReader sr = new StreamReader(fs);
+            try
+            {
             string lineread = sr.ReadLine();
             
             while (lineread != null)
@@ -167,8 +181,12 @@ namespace WEBCONTACT
                 lineread = sr.ReadLine();
                 
             }
-            sr.Close();
-            fs.Close();
+            }
+            finally
+            {
+                sr.Close();
+                fs.Close();
+            }
 
             return listepros;
         }
@@ -190,6 +208,8 @@ namespace WEBCONTACT
             FileStream fs = new FileStream(szAdressFileName, FileMode.Open);
             
             StreamReader sr = new StreamReader(fs);
+            try
+            {
             string lineread = sr.ReadLine();
             
             while (lineread != null)
@@ -203,8 +223,12 @@ namespace WEBCONTACT
                 lineread = sr.ReadLine();
                 
             }
-            sr.Close();
-            fs.Close();
+            }
+            finally
+            {
+                sr.Close();
+                fs.Close();
+            }
 
             return listepros;
         }
@@ -229,6 +253,8 @@ namespace WEBCONTACT
             FileStream fs = new FileStream(szAdressFileName, FileMode.Open);
             
             StreamReader sr = new StreamReader(fs);
+            try
+            {
             string lineread = sr.ReadLine();
             
             while (lineread != null)
@@ -267,8 +293,12 @@ namespace WEBCONTACT
                 lineread = sr.ReadLine();
 
             }
-            sr.Close();
-            fs.Close();
+            }
+            finally
+            {
+                sr.Close();
+                fs.Close();
+            }
             
             return listepros;
         }
@@ -290,6 +320,8 @@ namespace WEBCONTACT
             FileStream fs = new FileStream(szAdressFileName, FileMode.Open);
             
             StreamReader sr = new StreamReader(fs);
+            try
+            {
             string lineread = sr.ReadLine();
             
             while (lineread != null)
@@ -302,8 +334,12 @@ namespace WEBCONTACT
                 lineread = sr.ReadLine();
                 
             }
-            sr.Close();
-            fs.Close();
+            }
+            finally
+            {
+                sr.Close();
+                fs.Close();
+            }
 
             return listepros;
         }
@@ -328,6 +364,8 @@ namespace WEBCONTACT
             FileStream fs = new FileStream(szAdressFileName, FileMode.Open);
             
             StreamReader sr = new StreamReader(fs);
+            try
+            {
             string lineread = sr.ReadLine();
             while (lineread != null)
             {
@@ -340,8 +378,12 @@ namespace WEBCONTACT
                 lineread = sr.ReadLine();
                 
             }
-            sr.Close();
-            fs.Close();
+            }
+            finally
+            {
+                sr.Close();
+                fs.Close();
+            }
             
             return listepros;
         }
