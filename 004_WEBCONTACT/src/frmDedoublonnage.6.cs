@@ -72,6 +72,10 @@ namespace WEBCONTACT
             catch (Exception)
             {
             }
+            finally
+            {
+                fiche.Dispose();
+            }
         }
         /// <summary>
         /// These interop layouts mirror the Win32 message and point structures field by field in
