@@ -144,7 +144,8 @@ namespace WEBCONTACT
 
                 }
 
-                this.cmbDossier.SelectedIndex = 0;
+                if (this.cmbDossier.Items.Count > 0)
+                    this.cmbDossier.SelectedIndex = 0;
             }
             // Runs even when the schema could not be read, so the field boxes are always filled.
             this.remplirCombobox(this.cmbRubrique1);
