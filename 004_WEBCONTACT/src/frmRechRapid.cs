@@ -719,14 +719,15 @@ namespace WEBCONTACT
             {
                 // j - 1 is the row of the latest match, so that row is selected again; for
                 // example, with j = 10 row 9 is reselected.
-                if (j != 0)
+                if ((j != 0) && (j <= lstv.Items.Count))
                 {
                     lstv.Items[j - 1].Selected = true;
                 }
                 else
                 {
                     // j = 0 means no forward match has been made since the cursor was last reset,
-                    // so row 0 is selected as a resting point.
+                    // and a j past the row count no longer points at a row, so row 0 is selected
+                    // as a resting point.
                     lstv.Items[0].Selected = true;
                 }
                 // End-of-search message. j is left unchanged, so further forward clicks keep
@@ -1308,7 +1309,7 @@ namespace WEBCONTACT
                 {
                     lstv.Items[0].Selected = true;
                 }
-                else if (k > 0)
+                else if (k >= 0)
                 {
                     // k + 1 is the row of the last backward match, so it is selected again; for
                     // example, k = 3 reselects row 4.
