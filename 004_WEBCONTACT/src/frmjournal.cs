@@ -86,6 +86,8 @@ namespace WEBCONTACT
                 //creation d'une connectionOleDb
                 oldb_conn = new OleDbConnection(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + reperTravail + @"\Mailing Fax\WebContactLog.mdb");
                 oldb_conn.Open();
+                try
+                {
 
                 ole_ad = new OleDbDataAdapter("select * from JournalFax", oldb_conn);
                 ole_ad.Fill(dt2);
@@ -104,7 +106,7 @@ namespace WEBCONTACT
                     // Attachment names are joined with semicolons, e.g. rows a.pdf and b.doc give
                     // "a.pdf;b.doc"; the print code splits on the same character.
                     nom = string.Empty;
-                    nom = dt.Rows[0].ItemArray[0].ToString();
+                    if (dt.Rows.Count > 0) nom = dt.Rows[0].ItemArray[0].ToString();
                     for (int p = 1; p <= dt.Rows.Count - 1; p++)
                     {
                         nom = nom + ";" + dt.Rows[p].ItemArray[0].ToString();
@@ -135,7 +137,11 @@ namespace WEBCONTACT
                 {
                     toolStripStatusLabel1.Text = "Vous n'avez effectué aucune opération de mailing fax !";
                 }
-                oldb_conn.Close();
+                }
+                finally
+                {
+                    oldb_conn.Close();
+                }
             }
         }
 
@@ -235,7 +241,7 @@ namespace WEBCONTACT
         /// </summary>
         private void enrgFormat_excel(string nomfich)
         {
-            Excel.Application m_Excel;
+            Excel.Application m_Excel = null;
             try
             {
                 m_Excel = new Excel.Application();
@@ -275,7 +281,6 @@ namespace WEBCONTACT
                 // the save.
                 m_WB.SaveAs(nomfich, miss, miss, miss, miss, miss, Excel.XlSaveAsAccessMode.xlExclusive, Excel.XlSaveConflictResolution.xlLocalSessionChanges, miss, miss, miss, miss);
 
-                m_Excel = null;
                 // Closes the workbook without saving it a second time.
                 m_WB.Close(false, nomfich, false);
             }
@@ -284,6 +289,15 @@ namespace WEBCONTACT
                 // Any automation failure, from starting Excel to saving, ends here with the same
                 // warning.
                 MessageBox.Show(global::WEBCONTACT.Properties.Resources.msg_saveExcel, global::WEBCONTACT.Properties.Resources.titre_journal, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            finally
+            {
+                if (m_Excel != null)
+                {
+                    m_Excel.DisplayAlerts = false;
+                    m_Excel.Quit();
+                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject(m_Excel);
+                }
                 m_Excel = null;
             }
         }
@@ -408,6 +422,7 @@ namespace WEBCONTACT
             // Each row draws the date at x 0, the file name at 151, the count at 351 and the
             // attachments at 391, all at height ligne; h is the running x offset and is reset
             // after each completed row.
+            int debut = j;
             for (int i = j; i < list_journal.Items.Count; i++)
             {
                 e.Graphics.DrawString(" " + (list_journal.Items[i].SubItems[1].Text), fontb, System.Drawing.Brushes.Black,
@@ -465,12 +480,13 @@ namespace WEBCONTACT
                 // row starts at 160.
                 ligne = ligne + 40;
                 // When the page is full and some attachments were not drawn (pp differs from
-                // nbpiece), j is not advanced and the whole item is drawn again on the next page.
-                // Otherwise the item counts as done. Either way the page ends here.
+                // nbpiece), j is not advanced and the whole item is drawn again on the next page,
+                // unless the item already began this page. Otherwise the item counts as done.
+                // Either way the page ends here.
                 if (ligne >= e.MarginBounds.Height)
                 {
-                    if (pp != nbpiece)
-                        break;
+                    if (pp != nbpiece && i != debut)
+                    { nbpiece = 0; break; }
                     else { j++; nbpiece = 0; }
                     break;
                 }else h = 0; nbpiece = 0;j++;
