@@ -110,6 +110,17 @@ namespace WebContact.Tests
         }
 
         [Fact]
+        public void MenuStopTurnsTheAutomaticCaptureOff()
+        {
+            OnMain((main, web, msg) =>
+            {
+                Ui.Click(main, "ssmnu_stop_Click");
+                Assert.Equal(new[] { Res.msg_captureStop }, msg.Seen);
+                Assert.False(Ui.Get<ToolStripButton>(main, "btn_captautom").Checked);
+            });
+        }
+
+        [Fact]
         public void CaptureStopsAtTheEvaluationLimitOf100Contacts()
         {
             OnMain((main, web, msg) =>

@@ -204,6 +204,23 @@ namespace WebContact.Tests
         }
 
         [Fact]
+        public void RenameAfterANewFolderTakesOnlyTheRenamedFolderOutOfTheTree()
+        {
+            string mdb = NewMdb("c.mdb");
+            Ui.Run(() =>
+            {
+                Form1 main = Start(mdb);
+                using (Ui.AnswerMessages(DialogResult.OK))
+                {
+                    using (FolderName("Zeta")) Ui.Click(main, "nouveauDossier_Click");
+                    using (FolderName("Alpha")) Ui.Click(main, "renommerDossier_Click");
+                }
+                Assert.Equal(new[] { "Alpha", "RésultatCapture", "RésultatRecherche" }, Folders(main).OrderBy(f => f));
+                Ui.CloseMain(main);
+            });
+        }
+
+        [Fact]
         public void ResultFoldersCannotBeRenamedOrDeleted()
         {
             string mdb = NewMdb("c.mdb");

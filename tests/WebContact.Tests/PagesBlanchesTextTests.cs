@@ -77,5 +77,16 @@ namespace WebContact.Tests
 ")));
             Assert.Equal(Row("DUPONT Jean", "", "", "", "France"), File.ReadAllText(Out));
         }
+
+        [Fact]
+        public void ReadsBothPhonesBeforeThePrefixAndKeepsOnlyTheLastTownOfAnInlineAddress()
+        {
+            Assert.True(Parse(Results(@"<DIV class=visitCardContent>
+<H2 class=titleMain><A href=""#"">DURAND Eve</A></H2>
+<P class=bpInscAdr>1 rue X 75001 Paris 75002 Lyon</P>
+<P class=bpInscTel><SPAN>01 11 11 11 11</SPAN><BR><SPAN>01 22 22 22 22</SPAN><SPAN class=bpInscPfx>fax</SPAN> 01 23 45 67 80</P>
+")));
+            Assert.Equal(Row("DURAND Eve", "1 rue X 75001 Paris ", "75002", "Lyon ", "France", "01 11 11 11 11", "01 22 22 22 22", "", "01 23 45 67 80"), File.ReadAllText(Out));
+        }
     }
 }

@@ -81,5 +81,18 @@ namespace WebContact.Tests
 "));
             Assert.Equal(Row("DURAND", "", "", "", "France", "01 23 45 67 89", "", "06 12 34 56 78", "01 23 45 67 80"), File.ReadAllText(Out));
         }
+
+        [Fact]
+        public void ANameLineEndingInASpanAndAGaugeOnTheLastLineAreRead()
+        {
+            Assert.True(Parse(Head + @"<OL class=lr>
+<LI><H2 class=titleMain><A href=""#""><STRONG>DUPONT</STRONG></A><SPAN>SA</SPAN>
+</H2>
+<DIV class=localisationBlock>
+<P>12 rue Haute<BR>75011 PARIS</P></DIV>
+</LI></OL>
+<DIV class=""blockGauge sc"">"));
+            Assert.Equal(Row("DUPONT", "12 rue Haute", "75011", "PARIS ", "France"), File.ReadAllText(Out));
+        }
     }
 }
