@@ -1,4 +1,4 @@
-// Test helpers for the results-page parsers of 001 and 002: a temporary folder for the pages and
+// Test helpers for the results-page parsers of DllPagesBlanches and DllPagesJaunesFr: a temporary folder for the pages and
 // the "#$" files, and the page-state keys of the current user put back as they were.
 using System;
 using System.Collections.Generic;
