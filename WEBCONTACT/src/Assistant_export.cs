@@ -1012,11 +1012,11 @@ namespace WEBCONTACT
 
 
                         // ANSI/WINDOWS writes with the Windows-1252 code page; the other choice,
-                        // ASCII/DOS, writes with the iso-8859-8 code page.
+                        // ASCII/DOS, writes with the DOS Western European code page 850.
                         if (cmborig_fich.Text.Equals("ANSI/WINDOWS"))
                             fluxView = new StreamWriter(fich, Encoding.GetEncoding("Windows-1252"));
                         else
-                            fluxView = new StreamWriter(fich, Encoding.GetEncoding("iso-8859-8"));
+                            fluxView = new StreamWriter(fich, Encoding.GetEncoding("ibm850"));
 
                         // The record separator picks the writer. exportFiche4 handles carriage
                         // return then form feed, and exportFiche3 handles form feed then carriage

@@ -320,7 +320,7 @@ namespace WEBCONTACT
                                     this.modif_fiche_Click();
                             }
                         }
-                        else if (dlg_result == DialogResult.Cancel )
+                        else if (dlg_result == DialogResult.Yes )
                         {
                             if (!string.IsNullOrEmpty(fch_modif.txtSociete.Text))
                             {
@@ -329,7 +329,7 @@ namespace WEBCONTACT
                                 // outer catch closes it.
                                 Conn.Open();
                                 cmd.Connection = Conn;
-								// This branch runs on Cancel, not OK: an existing record is
+								// This branch runs on Yes (Modifier), not OK: an existing record is
 								// updated in place, and the WHERE clause identifies it by its old
 								// Nom, Adresse and Ville as read from the selected list item
 								// before editing.

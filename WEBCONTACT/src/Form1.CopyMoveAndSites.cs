@@ -229,22 +229,16 @@ namespace WEBCONTACT
 					{
 						// Each row is inserted before its source row is deleted, with no
 						// transaction; if a later step throws, the rows already handled stay moved
-						// and the rest stay in the source folder.
+						// and the rest stay in the source folder. The rows are copied by the same
+						// Nom and Adresse that the delete below matches, so every contact it removes
+						// reaches the target folder.
 						cmd.CommandText = "insert into [" + tsm.ToString()
 						+ "] (Nom,Adresse,codepostal,Ville,Telephone1,Telephone2,Mobile,Telecopie,Email,Siteweb,Annonce) "
-						+ "values(?,?,?,?,?,?,?,?,?,?,?)";
+						+ "select Nom,Adresse,codepostal,Ville,Telephone1,Telephone2,Mobile,Telecopie,Email,Siteweb,Annonce from [" + gdossierSource
+						+ "] where Nom=? and Adresse=?";
 						cmd.Parameters.Clear();
 						cmd.Parameters.AddWithValue("@Nom", item.Text);
 						cmd.Parameters.AddWithValue("@Adresse", item.SubItems[1].Text);
-						cmd.Parameters.AddWithValue("@codepostal", item.SubItems[2].Text);
-						cmd.Parameters.AddWithValue("@Ville", item.SubItems[3].Text);
-						cmd.Parameters.AddWithValue("@Telephone1", item.SubItems[4].Text);
-						cmd.Parameters.AddWithValue("@Telephone2", item.SubItems[5].Text);
-						cmd.Parameters.AddWithValue("@Mobile", item.SubItems[6].Text);
-						cmd.Parameters.AddWithValue("@Telecopie", item.SubItems[7].Text);
-						cmd.Parameters.AddWithValue("@Email", item.SubItems[8].Text);
-						cmd.Parameters.AddWithValue("@Siteweb", item.SubItems[9].Text);
-						cmd.Parameters.AddWithValue("@Annonce", item.SubItems[10].Text);
 						cmd.ExecuteNonQuery();
 
 						cmddel.CommandText = "delete from [" + gdossierSource

@@ -604,15 +604,16 @@ namespace WEBCONTACT
                         DataRow[] dr = { tab_fiches.NewRow(), tab_fiches.NewRow() };
                         foreach (ListViewItem i in items)
                         {
-                            cInsertion.CommandText = "insert into [" + dossierDestination + "] (Nom,Adresse,codepostal,Ville,Telephone1,Telephone2,Mobile,Telecopie,Email,Siteweb,Annonce) values(?,?,?,?,?,?,?,?,?,?,?)";
+                            // The rows are copied by the Nom and Adresse that the delete below
+                            // matches, so each one it removes reaches the target folder.
+                            cInsertion.CommandText = "insert into [" + dossierDestination + "] (Nom,Adresse,codepostal,Ville,Telephone1,Telephone2,Mobile,Telecopie,Email,Siteweb,Annonce) select Nom,Adresse,codepostal,Ville,Telephone1,Telephone2,Mobile,Telecopie,Email,Siteweb,Annonce from [" + gdossierSource + "] where Nom=? and Adresse=?";
                             cInsertion.Parameters.Clear();
-                            cInsertion.Parameters.AddWithValue("@p0", i.Text);
-                            for (int k = 1; k <= 10; k++)
-                                cInsertion.Parameters.AddWithValue("@p" + k, i.SubItems[k].Text);
+                            cInsertion.Parameters.AddWithValue("@Nom", i.Text);
+                            cInsertion.Parameters.AddWithValue("@Adresse", i.SubItems[1].Text);
                             cInsertion.ExecuteNonQuery();
                             // The delete matches on Nom and Adresse only, so every row in the
                             // source folder sharing both values is removed, including ones that
-                            // were not dragged.
+                            // were not dragged; the insert above has moved them all.
                             cDeletion.CommandText = "delete from [" + gdossierSource + "] where Nom=? and Adresse=?";
                             cDeletion.Parameters.Clear();
                             cDeletion.Parameters.AddWithValue("@Nom", i.Text);

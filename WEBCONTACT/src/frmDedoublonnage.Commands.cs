@@ -329,34 +329,41 @@ namespace WEBCONTACT
                 this.cnx.Open();
                 cmde.Connection = this.cnx;
 
-                for (int i = 0; i < Lf.Count; i++)
+                // A failed insert still closes the connection and the splash before its error
+                // goes up to the caller, which then writes nothing over the folder.
+                try
                 {
+                    for (int i = 0; i < Lf.Count; i++)
+                    {
 
-                    // OleDb binds ? placeholders by position, not by name. The AddWithValue calls
-                    // must stay in the same order as the column list; the @ names are only labels.
-                    cmde.CommandText = "insert into Doublon (Nom,Adresse,codepostal,Ville,Telephone1,Telephone2,Mobile,Telecopie,Email,Siteweb,Annonce) values (?,?,?,?,?,?,?,?,?,?,?);";
-                    cmde.Parameters.Clear();
-                    // Every field is trimmed, so every fiche field must be non-null. Stored values
-                    // lose their outer spaces; for example, " Paris " is written as "Paris".
-                    cmde.Parameters.AddWithValue("@Nom", Lf[i].societe.Trim());
-                    cmde.Parameters.AddWithValue("@Adresse", Lf[i].adresse.Trim());
-                    cmde.Parameters.AddWithValue("@codepostal", Lf[i].codePostal.Trim());
-                    cmde.Parameters.AddWithValue("@Ville", Lf[i].ville.Trim());
-                    cmde.Parameters.AddWithValue("@Telephone1", Lf[i].telephone1.Trim());
-                    cmde.Parameters.AddWithValue("@Telephone2", Lf[i].telephone2.Trim());
-                    cmde.Parameters.AddWithValue("@Mobile", Lf[i].mobile.Trim());
-                    cmde.Parameters.AddWithValue("@Telecopie", Lf[i].telecopie.Trim());
-                    cmde.Parameters.AddWithValue("@Email", Lf[i].mail.Trim());
-                    cmde.Parameters.AddWithValue("@Siteweb", Lf[i].siteWeb.Trim());
-                    cmde.Parameters.AddWithValue("@Annonce", Lf[i].Annonce.Trim());
-                    cmde.ExecuteNonQuery();
-                    CallWaitSystemTempo(0);
+                        // OleDb binds ? placeholders by position, not by name. The AddWithValue calls
+                        // must stay in the same order as the column list; the @ names are only labels.
+                        cmde.CommandText = "insert into Doublon (Nom,Adresse,codepostal,Ville,Telephone1,Telephone2,Mobile,Telecopie,Email,Siteweb,Annonce) values (?,?,?,?,?,?,?,?,?,?,?);";
+                        cmde.Parameters.Clear();
+                        // Every field is trimmed, so every fiche field must be non-null. Stored values
+                        // lose their outer spaces; for example, " Paris " is written as "Paris".
+                        cmde.Parameters.AddWithValue("@Nom", Lf[i].societe.Trim());
+                        cmde.Parameters.AddWithValue("@Adresse", Lf[i].adresse.Trim());
+                        cmde.Parameters.AddWithValue("@codepostal", Lf[i].codePostal.Trim());
+                        cmde.Parameters.AddWithValue("@Ville", Lf[i].ville.Trim());
+                        cmde.Parameters.AddWithValue("@Telephone1", Lf[i].telephone1.Trim());
+                        cmde.Parameters.AddWithValue("@Telephone2", Lf[i].telephone2.Trim());
+                        cmde.Parameters.AddWithValue("@Mobile", Lf[i].mobile.Trim());
+                        cmde.Parameters.AddWithValue("@Telecopie", Lf[i].telecopie.Trim());
+                        cmde.Parameters.AddWithValue("@Email", Lf[i].mail.Trim());
+                        cmde.Parameters.AddWithValue("@Siteweb", Lf[i].siteWeb.Trim());
+                        cmde.Parameters.AddWithValue("@Annonce", Lf[i].Annonce.Trim());
+                        cmde.ExecuteNonQuery();
+                        CallWaitSystemTempo(0);
 
-                }//fin boucle
-
-                this.cnx.Close();
-                frmSplash.Close();
-                this.Cursor = Cursors.Default;
+                    }//fin boucle
+                }
+                finally
+                {
+                    this.cnx.Close();
+                    frmSplash.Close();
+                    this.Cursor = Cursors.Default;
+                }
             }
 
         }//CapturerFiltre
@@ -371,8 +378,10 @@ namespace WEBCONTACT
         {
             // Replaces the folder's table with a copy of Doublon. The old table is dropped, then
             // SELECT INTO recreates it from Doublon's rows, so the folder table takes Doublon's
-            // columns as well.
+            // columns as well. Both run in one transaction, so a copy that fails brings the
+            // dropped table back.
             OleDbCommand cmde = new OleDbCommand();
+            OleDbTransaction trans = null;
 
             // The folder name is placed between square brackets in the SQL below, so a bracket
             // inside it would end the identifier early. Such names return before any statement
@@ -382,24 +391,25 @@ namespace WEBCONTACT
             try
             {
                 if (this.cnx.State == ConnectionState.Closed) this.cnx.Open();
+                trans = this.cnx.BeginTransaction();
                 cmde.Connection = this.cnx;
+                cmde.Transaction = trans;
                 cmde.CommandText = "drop table [" + dossier + "];";
                 cmde.ExecuteNonQuery();
-                this.cnx.Close();
 
 
-                if (this.cnx.State == ConnectionState.Closed) this.cnx.Open();
-                cmde.Connection = this.cnx;
                 cmde.CommandText = "Select * into [" + dossier + "] from Doublon;";
                 cmde.ExecuteNonQuery();
+                trans.Commit();
                 this.cnx.Close();
             }
-            catch (OleDbException)
+            catch (OleDbException ex)
             {
-                // An OleDb error in either statement ends the method after only closing the
-                // connection. If the drop fails, the copy is not attempted.
+                // An OleDb error in either statement rolls the drop back, closes the connection
+                // and is shown. If the drop fails, the copy is not attempted.
+                if (trans != null) trans.Rollback();
                 if (this.cnx.State == ConnectionState.Open) this.cnx.Close();
-
+                MessageBox.Show(ex.Message, Resources.titre_doublon, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
 
         }//EnrgistrerFiltre

@@ -1080,7 +1080,7 @@ namespace WEBCONTACT
         /// <summary>
         /// Lists each table with its row count, fills the font combo with the installed families,
         /// applies the default font and creates mef; an OleDbException shows a connection error and
-        /// skips every later step of this handler, including the font list and mef.
+        /// ends the folder list there, and the font list and mef still follow.
         /// </summary>
         private void frmEmailing_Load(object sender, EventArgs e)
         {
@@ -1124,29 +1124,31 @@ namespace WEBCONTACT
                     }
                     cnx.Close();
                 }
-                InstalledFontCollection ifc = new InstalledFontCollection();
-                // The field this.i, not the local i, counts the families here; emettre_mail
-                // overwrites it when a mailing starts.
-                foreach (FontFamily i1 in ifc.Families)
-                {
-                    if (i1.Name.Equals("Microsoft sans serif"))
-                    {
-                        this.k = this.i;
-                    }
-                    this.outil_police.Items.Add(i1.Name);
-                    ++this.i;
-                }
-                // Runs once the font combo is filled; mef is bound to the editor afterwards.
-                this.initialisePolice();
-                this.mef = new Mise_en_form_richtextbox(this.rtb_msg);
             }
             catch (OleDbException)
             {
+                // The count's reader is closed with the connection, which Afficher opens again.
+                this.cnx.Close();
                 MessageBox.Show(WEBCONTACT.Properties.Resources.msg_erreurConnexion,
                     WEBCONTACT.Properties.Resources.titre_erreurConnexion,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Hand);
             }
+            InstalledFontCollection ifc = new InstalledFontCollection();
+            // The field this.i, not the local i, counts the families here; emettre_mail
+            // overwrites it when a mailing starts.
+            foreach (FontFamily i1 in ifc.Families)
+            {
+                if (i1.Name.Equals("Microsoft sans serif"))
+                {
+                    this.k = this.i;
+                }
+                this.outil_police.Items.Add(i1.Name);
+                ++this.i;
+            }
+            // Runs once the font combo is filled; mef is bound to the editor afterwards.
+            this.initialisePolice();
+            this.mef = new Mise_en_form_richtextbox(this.rtb_msg);
         }
 
         /// <summary>
@@ -1248,11 +1250,16 @@ namespace WEBCONTACT
                     this.listdest.Items.Clear();
                     this.lbl_nbfiches.Text = "";
                 }
-                // Sending becomes available as soon as at least one recipient is listed.
+                // Sending is available only while at least one recipient is listed.
                 if (this.listdest.Items.Count > 0)
                 {
                     this.outil_envoyer.Enabled = true;
                     this.menu_envoyer.Enabled = true;
+                }
+                else
+                {
+                    this.outil_envoyer.Enabled = false;
+                    this.menu_envoyer.Enabled = false;
                 }
             }
         }
@@ -1265,7 +1272,8 @@ namespace WEBCONTACT
         /// returns at once; MailSendCompleted receives the outcome. The registry value infoConfig
         /// is split on '%': field 0 is the sender address, field 1 the SMTP host and field 2 the
         /// display name. For example, "x%y%z" gives From "z&lt;x&gt;" and host "y". Errors raised
-        /// while building or queueing stop the timer and are shown in a message box.
+        /// while building or queueing stop the timer, are shown in a message box, and the mailing
+        /// moves on through MailSendCompleted.
         /// </summary>
         private void EnvoyerEmail(string nomDest, string adressDest, string obj_msg, string corp_msg)
         {
@@ -1305,6 +1313,9 @@ namespace WEBCONTACT
                 this.timer1.Stop();
                 this.timer1.Enabled = false;
                 MessageBox.Show(ex.Message, WEBCONTACT.Properties.Resources.titre_emailing, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                // No completion will come for a message that was not queued: the mailing goes on
+                // to the next recipient, or ends, as after a failed send.
+                this.BeginInvoke(new MethodInvoker(() => this.MailSendCompleted(this.smtp, new AsyncCompletedEventArgs(null, false, null))));
             }
         }
 
@@ -1357,8 +1368,9 @@ namespace WEBCONTACT
             {
                 this.frmprgr.Close();
             }
-            // Only the finished message is disposed; the next one is built by EnvoyerEmail.
-            mailEnvoye.Dispose();
+            // Only the finished message is disposed; the next one is built by EnvoyerEmail. There is
+            // none when the first message failed before it was made.
+            if (mailEnvoye != null) mailEnvoye.Dispose();
         }
 
         private void outil_envoyer_Click(object sender, EventArgs e)
@@ -1526,14 +1538,16 @@ namespace WEBCONTACT
 
         /// <summary>
         /// Applies the chosen family to the selection and keeps its size; with a mixed-font
-        /// selection the size is parsed from the size combo, which must then hold a number. Only
+        /// selection the size is parsed from the size combo, or is the editor's when it is blank. Only
         /// family and size go into the new Font, so bold, italic and underline are not kept.
         /// </summary>
         private void outil_police_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (this.rtb_msg.SelectionFont == null)
             {
-                this.rtb_msg.SelectionFont = new Font(this.outil_police.Text, float.Parse(this.outil_taillepolice.Text));
+                // reagit blanks the size combo over mixed fonts; the editor's own size is taken then.
+                float taille;
+                this.rtb_msg.SelectionFont = new Font(this.outil_police.Text, float.TryParse(this.outil_taillepolice.Text, out taille) ? taille : this.rtb_msg.Font.Size);
                 return;
             }
 
@@ -1616,16 +1630,21 @@ namespace WEBCONTACT
                                 }
                             }
                             this.cnx.Close();
-                            frmDetail1.txtSociete.Text = dataTable1.Rows[0].ItemArray[0].ToString().Trim();
-                            frmDetail1.txtAdresse.Text = dataTable1.Rows[0].ItemArray[1].ToString().Trim();
-                            frmDetail1.txtCodePostal.Text = dataTable1.Rows[0].ItemArray[2].ToString().Trim();
-                            frmDetail1.txtVille.Text = dataTable1.Rows[0].ItemArray[3].ToString().Trim();
-                            frmDetail1.txtTelephone1.Text = dataTable1.Rows[0].ItemArray[5].ToString().Trim();
-                            frmDetail1.txtTelephone2.Text = dataTable1.Rows[0].ItemArray[6].ToString().Trim();
-                            frmDetail1.txtMobile.Text = dataTable1.Rows[0].ItemArray[7].ToString().Trim();
-                            frmDetail1.txtTelecopie.Text = dataTable1.Rows[0].ItemArray[8].ToString().Trim();
-                            frmDetail1.txtMail.Text = dataTable1.Rows[0].ItemArray[9].ToString().Trim();
-                            frmDetail1.txtPresentation.Text = dataTable1.Rows[0].ItemArray[14].ToString().Trim();
+                            // A recipient whose folder is no longer checked, or not found there,
+                            // shows an empty sheet, as in the list-only branch below.
+                            if (dataTable1.Rows.Count > 0)
+                            {
+                                frmDetail1.txtSociete.Text = dataTable1.Rows[0].ItemArray[0].ToString().Trim();
+                                frmDetail1.txtAdresse.Text = dataTable1.Rows[0].ItemArray[1].ToString().Trim();
+                                frmDetail1.txtCodePostal.Text = dataTable1.Rows[0].ItemArray[2].ToString().Trim();
+                                frmDetail1.txtVille.Text = dataTable1.Rows[0].ItemArray[3].ToString().Trim();
+                                frmDetail1.txtTelephone1.Text = dataTable1.Rows[0].ItemArray[5].ToString().Trim();
+                                frmDetail1.txtTelephone2.Text = dataTable1.Rows[0].ItemArray[6].ToString().Trim();
+                                frmDetail1.txtMobile.Text = dataTable1.Rows[0].ItemArray[7].ToString().Trim();
+                                frmDetail1.txtTelecopie.Text = dataTable1.Rows[0].ItemArray[8].ToString().Trim();
+                                frmDetail1.txtMail.Text = dataTable1.Rows[0].ItemArray[9].ToString().Trim();
+                                frmDetail1.txtPresentation.Text = dataTable1.Rows[0].ItemArray[14].ToString().Trim();
+                            }
                         }
                         else
                         {

@@ -332,22 +332,30 @@ namespace WEBCONTACT
                         cnx.Open();
                         for (i = 0; i < tables.Rows.Count; i++)
                         {
+                            // One query per folder, its fields joined by "or", so that a contact
+                            // found in several fields is listed once.
+                            string condition = "";
+                            da = new System.Data.OleDb.OleDbDataAdapter("", cnx);
                             for (j = 0; j < champs.Length; j++)
                             {
                                 if (!tables.Rows[i].ItemArray[2].ToString().Equals("RésultatRecherche") && !tables.Rows[i].ItemArray[2].ToString().Equals("INTERNAL"))
                                 {
                                     if (cmbtype.Text != "contenant")
                                     {
-                                        da = new System.Data.OleDb.OleDbDataAdapter("select  Nom,Adresse,codepostal,Ville,Telephone1,Telephone2,Mobile,Telecopie,Email,Siteweb,Annonce from [" + tables.Rows[i].ItemArray[2].ToString() + "] where " + champs[j] + " =?", cnx);
-                                        da.SelectCommand.Parameters.AddWithValue("@valeur", txtrubriq.Text);
+                                        condition += (j > 0 ? " or " : "") + champs[j] + " =?";
+                                        da.SelectCommand.Parameters.AddWithValue("@valeur" + j, txtrubriq.Text);
                                     }
                                     else
                                     {
-                                        da = new System.Data.OleDb.OleDbDataAdapter("select Nom,Adresse,codepostal,Ville,Telephone1,Telephone2,Mobile,Telecopie,Email,Siteweb,Annonce from[" + tables.Rows[i].ItemArray[2].ToString() + "] where " + champs[j] + " like ?", cnx);
-                                        da.SelectCommand.Parameters.AddWithValue("@valeur", "%" + txtrubriq.Text + "%");
+                                        condition += (j > 0 ? " or " : "") + champs[j] + " like ?";
+                                        da.SelectCommand.Parameters.AddWithValue("@valeur" + j, "%" + txtrubriq.Text + "%");
                                     }
-                                    da.Fill(dt);
                                 }
+                            }
+                            if (condition != "")
+                            {
+                                da.SelectCommand.CommandText = "select Nom,Adresse,codepostal,Ville,Telephone1,Telephone2,Mobile,Telecopie,Email,Siteweb,Annonce from [" + tables.Rows[i].ItemArray[2].ToString() + "] where " + condition;
+                                da.Fill(dt);
                             }
                         }
 
@@ -369,20 +377,25 @@ namespace WEBCONTACT
                     if (cmbdossier.Text != "Tous les dossiers" && cmbchamp.Text == "Tous les champs")
                     {
                         cnx.Open();
+                        // The fields are joined by "or" in one query, so that a contact found in
+                        // several fields is listed once.
+                        string condition = "";
+                        da = new System.Data.OleDb.OleDbDataAdapter("", cnx);
                         for (j = 0; j < champs.Length; j++)
                         {
                             if (cmbtype.Text != "contenant")
                             {
-                                da = new System.Data.OleDb.OleDbDataAdapter("select  Nom,Adresse,codepostal,Ville,Telephone1,Telephone2,Mobile,Telecopie,Email,Siteweb,Annonce from[" + cmbdossier.Text + "] where " + champs[j] + "=?", cnx);
-                                da.SelectCommand.Parameters.AddWithValue("@valeur", txtrubriq.Text);
+                                condition += (j > 0 ? " or " : "") + champs[j] + "=?";
+                                da.SelectCommand.Parameters.AddWithValue("@valeur" + j, txtrubriq.Text);
                             }
                             else
                             {
-                                da = new System.Data.OleDb.OleDbDataAdapter("select  Nom,Adresse,codepostal,Ville,Telephone1,Telephone2,Mobile,Telecopie,Email,Siteweb,Annonce from[" + cmbdossier.Text + "] where " + champs[j] + " like ?", cnx);
-                                da.SelectCommand.Parameters.AddWithValue("@valeur", "%" + txtrubriq.Text + "%");
+                                condition += (j > 0 ? " or " : "") + champs[j] + " like ?";
+                                da.SelectCommand.Parameters.AddWithValue("@valeur" + j, "%" + txtrubriq.Text + "%");
                             }
-                            da.Fill(dt);
                         }
+                        da.SelectCommand.CommandText = "select  Nom,Adresse,codepostal,Ville,Telephone1,Telephone2,Mobile,Telecopie,Email,Siteweb,Annonce from[" + cmbdossier.Text + "] where " + condition;
+                        da.Fill(dt);
 
                         if (dt.Rows.Count > 0)
                         {

@@ -263,13 +263,13 @@ namespace WEBCONTACT
             // 
             // btnAnnuler
             // 
-            this.btnAnnuler.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnAnnuler.DialogResult = System.Windows.Forms.DialogResult.Yes;
             this.btnAnnuler.Image = global::WEBCONTACT.Properties.Resources.deleteFiche120;
             this.btnAnnuler.Location = new System.Drawing.Point(250, 375);
             this.btnAnnuler.Name = "btnAnnuler";
             this.btnAnnuler.Size = new System.Drawing.Size(124, 28);
             this.btnAnnuler.TabIndex = 23;
-            // Cancel: the caller updates the contact in place
+            // Yes: the caller updates the contact in place; closing the dialog (Cancel) changes nothing
             this.btnAnnuler.Text = "Modifier";
             this.btnAnnuler.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnAnnuler.UseVisualStyleBackColor = true;

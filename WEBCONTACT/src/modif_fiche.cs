@@ -6,7 +6,7 @@ namespace WEBCONTACT
     {
         /// <summary>
         /// Edits one contact. The caller fills the public text boxes before showing and reads
-        /// them back after ShowDialog; Ok carries DialogResult.OK and Annuler carries Cancel.
+        /// them back after ShowDialog; Ok carries DialogResult.OK and Annuler (Modifier) carries Yes.
         /// </summary>
         public modif_fiche()
         {

@@ -57,7 +57,13 @@ namespace System.Data.OleDb
             get { return parameters; }
         }
 
-        protected override DbTransaction DbTransaction { get; set; }
+        public new OleDbTransaction Transaction { get; set; }
+
+        protected override DbTransaction DbTransaction
+        {
+            get { return Transaction; }
+            set { Transaction = (OleDbTransaction)value; }
+        }
 
         public override bool DesignTimeVisible { get; set; }
 

@@ -189,7 +189,16 @@ namespace System.Data.OleDb
 
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
         {
-            throw new NotSupportedException("Transactions are not part of this stand-in.");
+            return BeginTransaction();
+        }
+
+        /// <summary>
+        /// As in Jet, the transaction takes in table definitions as well as rows. SQLite's
+        /// transaction covers every command of the connection, so the commands need not name it.
+        /// </summary>
+        public new OleDbTransaction BeginTransaction()
+        {
+            return new OleDbTransaction(this, Sqlite("BeginTransaction").BeginTransaction());
         }
 
         public override void ChangeDatabase(string value)
@@ -223,6 +232,38 @@ namespace System.Data.OleDb
         internal void Unregister(OleDbDataReader reader)
         {
             readers.Remove(reader);
+        }
+    }
+
+    public sealed class OleDbTransaction : DbTransaction
+    {
+        private readonly OleDbConnection connection;
+        private readonly SqliteTransaction sqlite;
+
+        internal OleDbTransaction(OleDbConnection connection, SqliteTransaction sqlite)
+        {
+            this.connection = connection;
+            this.sqlite = sqlite;
+        }
+
+        protected override DbConnection DbConnection
+        {
+            get { return connection; }
+        }
+
+        public override IsolationLevel IsolationLevel
+        {
+            get { return IsolationLevel.ReadCommitted; }
+        }
+
+        public override void Commit()
+        {
+            sqlite.Commit();
+        }
+
+        public override void Rollback()
+        {
+            sqlite.Rollback();
         }
     }
 

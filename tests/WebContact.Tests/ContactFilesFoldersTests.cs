@@ -334,8 +334,12 @@ namespace WebContact.Tests
             {
                 Form1 main = Start(mdb, "RésultatCapture");
                 SelectItems(main, "Durand");
-                // "Modifier" (the dialog's Cancel result) updates the row in place.
+                // "Modifier" updates the row in place.
                 using (Ui.Answer(f => f is modif_fiche, f => { ((modif_fiche)f).txtVille.Text = "Nice"; Ui.Get<Button>(f, "btnAnnuler").PerformClick(); }))
+                    Ui.Click(main, "ssmenu_modif_fiche_Click");
+                Assert.Equal("Nice", main.listView1.SelectedItems[0].SubItems[3].Text);
+                // Closing the dialog keeps the contact as it was.
+                using (Ui.Answer(f => f is modif_fiche, f => { ((modif_fiche)f).txtVille.Text = "Brest"; f.Close(); }))
                     Ui.Click(main, "ssmenu_modif_fiche_Click");
                 Assert.Equal("Nice", main.listView1.SelectedItems[0].SubItems[3].Text);
                 // "Enregistrer comme nouvelle fiche" (OK) adds the edited contact as a new one.
@@ -412,6 +416,7 @@ namespace WebContact.Tests
         public void CopyAndMoveToAnotherFolderFromTheListMenu()
         {
             string mdb = NewMdb("c.mdb", "Bernard", "Durand", "Martin");
+            Ui.Insert(mdb, "Clients", "Martin", "1 rue Martin", "69001", "Lyon");   // another contact under the same name and address
             Ui.Run(() =>
             {
                 Form1 main = Start(mdb, "Clients");
@@ -423,8 +428,14 @@ namespace WebContact.Tests
                 deplacer.DropDownItems[1].PerformClick();
                 Assert.Equal(new[] { "Bernard", "Durand" }, Names(mdb, "RésultatCapture"));
                 Assert.Equal(new[] { "Bernard", "Durand" }, Names(mdb, "RésultatRecherche"));
-                Assert.Equal(new[] { "Martin" }, Names(mdb, "Clients"));
-                Assert.Equal(new[] { "Martin" }, Listed(main));
+                Assert.Equal(new[] { "Martin", "Martin" }, Names(mdb, "Clients"));
+                Assert.Equal(new[] { "Martin", "Martin" }, Listed(main));
+                // Moving one of them takes both (the delete matches name and address): none is lost.
+                main.listView1.Items[0].Selected = true;
+                Ui.Call(main, "contextemenu_liste_Opening", main, new System.ComponentModel.CancelEventArgs());
+                deplacer.DropDownItems[0].PerformClick();
+                Assert.Equal(new[] { ";", "69001;Lyon" }, Ui.Rows(mdb, "select codepostal, Ville from RésultatCapture where Nom = 'Martin' order by Ville").Select(r => r[0].Trim() + ";" + r[1].Trim()));
+                Assert.Empty(Names(mdb, "Clients"));
                 Ui.CloseMain(main);
             });
         }

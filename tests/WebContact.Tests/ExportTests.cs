@@ -105,7 +105,7 @@ namespace WebContact.Tests
             Ui.Run(() =>
             {
                 WEBCONTACT.Form1 main = Ui.StartMain();
-                AddContacts(Ui.DefaultMdb, "RésultatRecherche", "Boulangerie", 2);
+                AddContacts(Ui.DefaultMdb, "RésultatRecherche", "Crêperie", 2);
                 AddContacts(Ui.DefaultMdb, "RésultatCapture", "Garage", 1);
                 seen = Wizard(() => Ui.Click(main, "menu_export_Click"), w =>
                 {
@@ -115,16 +115,17 @@ namespace WebContact.Tests
                     Destination(w, Path.Combine(dir, "fiches.txt"));
                     Ui.Get<ComboBox>(w, "cmbsepar_fich").SelectedItem = "Saut de ligne et retour chariot";
                     Ui.Get<ComboBox>(w, "cmbident_texte").SelectedItem = "Guillemet(\")";
+                    Ui.Get<ComboBox>(w, "cmborig_fich").SelectedItem = "ASCII/DOS";
                     Next(w);                                   // page 4: options
                     Export(w);
                 });
                 Ui.CloseMain(main);
             });
-            // Point virgule gives a .csv file; records end with line feed then carriage return.
-            string text = File.ReadAllText(Path.Combine(dir, "fiches.csv"));
+            // Point virgule gives a .csv file; records end with line feed then carriage return; DOS is code page 850.
+            string text = File.ReadAllText(Path.Combine(dir, "fiches.csv"), System.Text.Encoding.GetEncoding(850));
             Assert.Equal("\"NOM\";\"ADRESSE\";\"CODEPOSTAL\";\"VILLE\";\"TELEPHONE1\";\"TELEPHONE2\";\"MOBILE\";\"TELECOPIE\";\"EMAIL\";\"SITEWEB\";\"PRESENTATION\"\n\r"
-                + "\"Boulangerie 1\";\"1 rue Haute\";\"75001\";\"Paris\";\"0102030401\";\"\";\"0600000001\";\"0199999999\";\"c1@exemple.fr\";\"www.c1.fr\";\"Annonce 1\"\n\r"
-                + "\"Boulangerie 2\";\"2 rue Haute\";\"75002\";\"Paris\";\"0102030402\";\"\";\"0600000002\";\"0199999999\";\"c2@exemple.fr\";\"www.c2.fr\";\"Annonce 2\"\n\r", text);
+                + "\"Crêperie 1\";\"1 rue Haute\";\"75001\";\"Paris\";\"0102030401\";\"\";\"0600000001\";\"0199999999\";\"c1@exemple.fr\";\"www.c1.fr\";\"Annonce 1\"\n\r"
+                + "\"Crêperie 2\";\"2 rue Haute\";\"75002\";\"Paris\";\"0102030402\";\"\";\"0600000002\";\"0199999999\";\"c2@exemple.fr\";\"www.c2.fr\";\"Annonce 2\"\n\r", text);
             Assert.Equal(new[] { Res("msg_exportEval"), string.Format(Res("msg_nbfichExporter"), 2) }, seen);
         }
 

@@ -342,12 +342,63 @@ namespace WebContact.Tests
                 Form1 main = StartWithContacts();
                 bool open = false;
                 using (Ui.Answerer msg = Ui.AnswerMessages(DialogResult.OK))
-                using (Answer(f => f is frmprgr_emailing, f => Ui.Get<Button>(f, "btn_annuler").PerformClick()))
+                // The progress window is left to close itself; one still shown 15 s later fails the test.
+                using (Answer(f => f is frmprgr_emailing, f =>
+                {
+                    System.Windows.Forms.Timer late = new System.Windows.Forms.Timer { Interval = 15000 };
+                    late.Tick += (s, e) =>
+                    {
+                        late.Stop();
+                        if (f.Visible) { failure = failure ?? new Exception("the progress window stays open"); f.Close(); }
+                    };
+                    late.Start();
+                }))
                 {
                     Emailing(main, f => open = f.Visible);
-                    Assert.Single(msg.Seen);
+                    // Each recipient is tried in turn, as after a failed send; then the progress window closes.
+                    Assert.Equal(2, msg.Seen.Count);
                 }
                 Assert.True(open);
+                Ui.CloseMain(main);
+            });
+        }
+
+        [Fact]
+        public void EmailingRecipientsFollowTheTickedFoldersAndAFontGoesOnASelectionOfTwoFonts()
+        {
+            Run(() =>
+            {
+                Form1 main = StartWithContacts();
+                using (Ui.AnswerMessages(DialogResult.OK))
+                using (Answer(f => f is frmEmailing, f =>
+                {
+                    ListView dest = Ui.Get<ListView>(f, "listdest");
+                    ListViewItem folder = Ui.Get<ListView>(f, "listdossier").Items.Cast<ListViewItem>().Single(x => x.Text == Folder);
+                    folder.Checked = true;
+                    Ui.Click(f, "btn_afficher_Click");
+                    // Détails of a recipient whose folder has been unticked since: an empty sheet.
+                    dest.Items[0].Selected = true;
+                    folder.Checked = false;
+                    string name = null;
+                    using (Answer(d => d is frmDetail, d => { name = ((frmDetail)d).txtSociete.Text; d.Close(); }))
+                        Ui.Click(f, "btn_detail_Click");
+                    Assert.Equal("", name);
+                    // Afficher with no folder ticked empties the list and turns sending off.
+                    Ui.Click(f, "btn_afficher_Click");
+                    Assert.Empty(dest.Items);
+                    Assert.False(Item(f, "outil_envoyer").Enabled || Item(f, "menu_envoyer").Enabled);
+                    // The size box is blank over two fonts: the family picked takes the editor's size.
+                    RichTextBox rtb = Ui.Get<RichTextBox>(f, "rtb_msg");
+                    rtb.Text = "Bonjour Paris";
+                    rtb.Select(8, 5);
+                    Ui.Click(f, "outil_gras_Click");
+                    rtb.SelectAll();
+                    ToolStripComboBox police = Ui.Get<ToolStripComboBox>(f, "outil_police");
+                    police.SelectedIndex = police.Items.Count - 1;
+                    Assert.Equal(rtb.Font.Size, rtb.SelectionFont.Size);
+                    f.Close();
+                }))
+                    Item(main, "envoiEmailing").PerformClick();
                 Ui.CloseMain(main);
             });
         }

@@ -164,6 +164,9 @@ namespace WebContact.Tests
                 Assert.Null(AdvancedSearch(main, "Nom", "zzz", DialogResult.Yes, seen));
                 Assert.StartsWith("Votre element n'as pu etre retrouvé.", seen.Single());
                 Assert.Equal(new[] { "Beta" }, Column(mdb, Hits));
+                // A contact found in two fields (Alpha: its name and Paris) is stored once.
+                AdvancedSearch(main, "Tous les champs", "a", DialogResult.Yes, seen);
+                Assert.Equal(new[] { "Alpha", "Beta", "Gamma" }, Column(mdb, Hits));
             });
         }
 
